@@ -1,0 +1,116 @@
+using UnityEngine;
+namespace PopulationEngine {
+    [AddComponentMenu("POPULATION ENGINE/Special Debugger Camera")]
+//if you're making a first person game, feel free to replace this with some
+//sort of armature with a camera component.
+    public partial class PopulationCamera : MonoBehaviour {
+
+        [HeaderAttribute("INPUT SETTINGS")]
+        public bool inputKeysEnabled = true;
+        public KeyCode viewNextWaypoint = KeyCode.R;
+        public KeyCode moveCameraUp = KeyCode.E;
+        public KeyCode moveCameraDown = KeyCode.Q;
+
+        public bool startAtFirstWaypoint = true;
+
+        [RangeAttribute(1.0f, 50.0f)]
+        [HeaderAttribute("CAMERA MOVEMENT")]
+        public float climbSpeed = 2.0f; //if you want to change the camera speed, do it here!
+
+        //in order to make the camera's spin smooth, these variables are used!
+        Vector2 rotationRange = new Vector3(720f, 720f);
+        float sensitivity = 5f;
+        float smoothTime = .2f;
+
+        bool lockCursor = true;
+        bool useAxisInput = true;
+
+        void Awake() {
+//controls setups. Don't touch this part!
+            JPHCKAKDCBE = transform;
+            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+
+//if you started with a waypoint group, start at that first waypoint to have a proper determined starting position.
+            if(startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0) {
+                JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+            }
+
+// if you don't have a waypoint group made, you're going to need one to use this script! 
+            if(waypointGroup == null) {
+                Debug.Log("Your " + PopConstants.kPopCamera + " needs a waypoint group to test with!");
+                // Without a group the camera still climbs and turns; only the waypoint jump stays
+                // off.
+                return;
+            }
+        }
+
+        void Update () {
+// movement of the camera (move up and down)
+            if(inputKeysEnabled && Input.GetKey(moveCameraUp)) {
+                // Scaled by deltaTime so climbing runs at climbSpeed units per second whatever the
+                // frame rate.
+                JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+            }
+
+            if(inputKeysEnabled && Input.GetKey(moveCameraDown)) {
+                JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+            }
+ 
+// The "R" key will warp the camera to the next waypoint. Use this to make screenshots and test your waypoints
+
+//if you don't have a waypoint group, don't bother doing any of this at all!
+//if you have a waypoint group but it's empty, again, don't bother doing any of this at all!
+            if(inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint)
+                && waypointGroup != null && waypointGroup.childCount != 0) {
+                // The index is read before it advances, so the first press goes to child 0, the
+                // same spot Awake starts at.
+                JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
+                LKDIJOAOBBB += 1;
+ 
+                // Wraps to 0 after the last child, so presses cycle through the group without end.
+                if(LKDIJOAOBBB >= waypointGroup.childCount) {
+                    LKDIJOAOBBB = 0; //restart the waypoint count when camera is done checking out all the waypoints!
+                } 
+            }
+
+//reset to camera's original rotation so you aren't upside down
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG; 
+
+            float yawInput = 0; float pitchInput = 0;
+
+            if(useAxisInput) {
+               yawInput = Input.GetAxis(PopConstants.kWaypoint);
+               pitchInput = Input.GetAxis(PopConstants.kSpawnObject);
+                // Each axis is nudged by 250 toward 750 every frame, and the smoothed angle gets
+                // the same shift so the damping does not see a jump; a value at exactly 750 is
+                // left alone.
+                if (KCCIGKCJAOE.y > 750) { KCCIGKCJAOE.y -= 250; FEDOOMLFNHJ.y -= 250; }
+                if (KCCIGKCJAOE.x > 750) { KCCIGKCJAOE.x -= 250; FEDOOMLFNHJ.x -= 250; }
+                if (KCCIGKCJAOE.y < 750) { KCCIGKCJAOE.y += 250; FEDOOMLFNHJ.y += 250; }
+                if (KCCIGKCJAOE.x < 750) { KCCIGKCJAOE.x += 250; FEDOOMLFNHJ.x += 250; }
+
+                KCCIGKCJAOE.y += yawInput * sensitivity;
+
+                KCCIGKCJAOE.x += pitchInput * sensitivity;
+                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -rotationRange.y, rotationRange.y);
+                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -rotationRange.x, rotationRange.x);
+            } else {
+                yawInput = Input.mousePosition.x;
+                pitchInput = Input.mousePosition.y;
+
+                // Mouse position maps linearly across the range: at half the screen width the yaw
+                // is 0, at the left edge -720, at the right edge 720.
+                KCCIGKCJAOE.y = Mathf.Lerp (-rotationRange.y, rotationRange.y, yawInput / Screen.width);
+                KCCIGKCJAOE.x = Mathf.Lerp (-rotationRange.x, rotationRange.x, pitchInput / Screen.height);
+            }
+
+            // SmoothDamp carries its velocity across frames in PHEJIBMADPE, so that field must
+            // persist; smoothTime of 0.2 makes the view trail input by roughly a fifth of a
+            // second.
+            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, smoothTime);
+            // Pitch is negated so positive input tilts the view up; roll stays zero.
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler (-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0); //offset camera's orientation
+            //END OF CAMERA MOVEMENT
+        }
+    }
+}
