@@ -1,23 +1,8 @@
 using UnityEngine;
 namespace PopulationEngine {
-	[AddComponentMenu ("POPULATION ENGINE/Special Debugger Camera")]
-	public class PopulationCamera : MonoBehaviour {
+	public partial class PopulationCamera : MonoBehaviour {
 		Transform cameraTransform;
 		int curWaypointDebugView = 0;
-
-		[Header ("LOCATION SETTINGS")]
-		public Transform waypointGroup;
-
-		[Header ("INPUT SETTINGS")]
-		public bool inputKeysEnabled = false;
-		public KeyCode viewNextWaypoint = KeyCode.Return;
-		public KeyCode moveCameraUp = KeyCode.Q;
-		public KeyCode moveCameraDown = KeyCode.E;
-		public bool startAtFirstWaypoint = false;
-
-		[Header ("CAMERA MOVEMENT")]
-		[Range (1f, 50f)]
-		public float climbSpeed = 5f;
 
 		private Quaternion cameraOrigRot;
 		private Vector2 rotRange = new Vector2 (1, 1);
@@ -28,7 +13,7 @@ namespace PopulationEngine {
 		private Vector3 smoothVelocity = Vector3.zero;
 		private bool mouseFollowEnabled = true;
 
-		void Start () {
+		void Startup7 () {
 			//setup the cameras starting position and original rotation so that we can reset it later
 			cameraTransform = transform;
 			cameraOrigRot = cameraTransform.localRotation;
@@ -42,7 +27,7 @@ namespace PopulationEngine {
 			}
 		}
 
-		void Update () {
+		void UpdateMove4 () {
 			//move the camera up and down
 			if (inputKeysEnabled && Input.GetKey (moveCameraUp)) {
 				cameraTransform.position += cameraTransform.up * climbSpeed * Time.deltaTime;

@@ -43,7 +43,7 @@ namespace PopulationEngine
 			float inputValueX; // used for x mouse input
 			float inputValueY; // used for y mouse input
 
-			if (CGHLMLBOMBD) {//Invert mouse look
+			if (useAxisInput) {//Invert mouse look
 
 				//get keyboard or controller Axis input
 				inputValueX = Input.GetAxis ("Mouse X");
@@ -70,14 +70,14 @@ namespace PopulationEngine
 				}
 
 				//Interpolate the rotation angles.
-				KCCIGKCJAOE.y += inputValueX * BGLAHGDEACG;
-				KCCIGKCJAOE.x += inputValueY * BGLAHGDEACG;
+				KCCIGKCJAOE.y += inputValueX * sensitivity;
+				KCCIGKCJAOE.x += inputValueY * sensitivity;
 
 				//Limit mouse movement to a rotation range in degrees
-				KCCIGKCJAOE.y = Mathf.Clamp (KCCIGKCJAOE.y, -(AFJDEFOGLOH.y * 0.5f), AFJDEFOGLOH.y * 0.5f);
+				KCCIGKCJAOE.y = Mathf.Clamp (KCCIGKCJAOE.y, -(rotationRange.y * 0.5f), rotationRange.y * 0.5f);
 				// Each axis may swing half the range either side of the base rotation, so a range
 				// of 90 allows -45 to 45 degrees.
-				KCCIGKCJAOE.x = Mathf.Clamp (KCCIGKCJAOE.x, -(AFJDEFOGLOH.x * 0.5f), AFJDEFOGLOH.x * 0.5f);
+				KCCIGKCJAOE.x = Mathf.Clamp (KCCIGKCJAOE.x, -(rotationRange.x * 0.5f), rotationRange.x * 0.5f);
 
 			}
 
@@ -89,15 +89,15 @@ namespace PopulationEngine
 
 
 				// Linearly interpolates between the negative and positive half range depending where the cursor is on the screen. 
-				KCCIGKCJAOE.y = Mathf.Lerp ( - (AFJDEFOGLOH.y * 0.5f), AFJDEFOGLOH.y * 0.5f, inputValueX / Screen.width);
+				KCCIGKCJAOE.y = Mathf.Lerp ( - (rotationRange.y * 0.5f), rotationRange.y * 0.5f, inputValueX / Screen.width);
 				// Maps cursor position linearly onto the allowed range: a cursor at 1/4 of screen
 				// width with a 60-degree range gives a target of -15 degrees.
-				KCCIGKCJAOE.x = Mathf.Lerp ( - (AFJDEFOGLOH.x * 0.5f), AFJDEFOGLOH.x * 0.5f, inputValueY / Screen.height);
+				KCCIGKCJAOE.x = Mathf.Lerp ( - (rotationRange.x * 0.5f), rotationRange.x * 0.5f, inputValueY / Screen.height);
 			}
 
 
 			//Smoothly interpolates between the current y, x axis rotation and the target rotation.
-			FEDOOMLFNHJ = Vector3.SmoothDamp (FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
+			FEDOOMLFNHJ = Vector3.SmoothDamp (FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, smoothTime);
 
 
 			//Now the camera rotation is set to the base rotation and rotates according to the cursor position. 

@@ -1,6 +1,5 @@
 using UnityEngine;
 namespace PopulationEngine {
-    [AddComponentMenu("POPULATION ENGINE/Special Debugger Camera")]
 //if you're making a first person game, feel free to replace this with some
 //sort of armature with a camera component.
     public partial class PopulationCamera : MonoBehaviour {
@@ -44,7 +43,7 @@ namespace PopulationEngine {
             }
         }
 
-        void Update () {
+        void UpdateMove5 () {
 // movement of the camera (move up and down)
             if(inputKeysEnabled && Input.GetKey(moveCameraUp)) {
                 // Scaled by deltaTime so climbing runs at climbSpeed units per second whatever the

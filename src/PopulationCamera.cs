@@ -20,6 +20,16 @@ namespace PopulationEngine
         Vector3 unPower; //This is a mathematical respresentation of a 3d vector. Use this to do math :^)
         Vector3 unDimension;//This is a mathematical respresentation of a 3d vector. Use this to do math :^)
         Vector3 unScale;//This is a mathematical respresentation of a 3d vector. Use this to do math :^)
+        Transform JPHCKAKDCBE;
+        Quaternion HHAGGGEFDEG;
+        int LKDIJOAOBBB;
+        bool CGHLMLBOMBD;
+        Vector3 KCCIGKCJAOE;
+        Vector3 FEDOOMLFNHJ;
+        Vector3 PHEJIBMADPE;
+        float PMDKCDCENMI;
+        float BGLAHGDEACG;
+        Vector2 AFJDEFOGLOH;
 
         /// <summary>
         /// Start-up setup. It caches the transform and keeps the current local rotation as the base
