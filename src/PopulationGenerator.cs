@@ -520,7 +520,8 @@ namespace PopulationEngine
 				/// <summary>
 				/// GoThruRouteOnce may return childCount, one past the last index, which
 				/// DoesRouteEnd reports as the end of the route. For the loop type with 3
-				/// waypoints, index 2 wraps to 0. GoRandomWaypoint always returns 0.
+				/// waypoints, index 2 wraps to 0. GoRandomWaypoint returns a random index from 0
+				/// to childCount - 1.
 				/// </summary>
 				public int			GetNextWaypointIndex(int waypointID)	//Find the index of the waypoint that follows the given one, by route type
 				{
@@ -549,7 +550,7 @@ namespace PopulationEngine
 								nextIndex = waypointID;
 								break;
 								case RouteType.GoRandomWaypoint:
-								nextIndex = 0;
+								nextIndex = UnityEngine.Random.Range(0, waypointGroup.childCount);
 								break;
 						}
 
@@ -758,11 +759,11 @@ namespace PopulationEngine
 						//ProbabilityOption
 						if (this.useProbability)
 						{
-								// The roll is 0 to 99, and a spawn is blocked only when the roll
-								// is above chance. With chance 30, rolls 0 to 30 pass, which is 31
+								// The roll is 0 to 99, and a spawn is blocked when the roll is
+								// chance or above. With chance 30, rolls 0 to 29 pass, which is 30
 								// of 100.
 								int	chanceCalculate = UnityEngine.Random.Range(0, 100);
-								if (chanceCalculate > this.chance)
+								if (chanceCalculate >= this.chance)
 								{
 										spawnNPCWithWaveSetting = false;
 								}

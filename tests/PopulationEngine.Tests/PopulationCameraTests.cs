@@ -8,18 +8,6 @@ namespace PopulationEngine.Tests
 	{
 		private const float Frame = 0.5f;
 
-		private static Transform Group(params Vector3[] points)
-		{
-			Transform group = new GameObject("Waypoints").transform;
-			foreach (Vector3 point in points)
-			{
-				Transform child = new GameObject("Waypoint").transform;
-				child.position = point;
-				child.parent = group;
-			}
-			return group;
-		}
-
 		private static GameObject Camera(Transform waypointGroup)
 		{
 			GameObject camera = new GameObject("Camera");
@@ -32,13 +20,6 @@ namespace PopulationEngine.Tests
 		{
 			Time.Advance(Frame);
 			camera.SendMessage("Update");
-		}
-
-		private static void AssertNear(Vector3 expected, Vector3 actual)
-		{
-			Assert.Equal(expected.x, actual.x, 3);
-			Assert.Equal(expected.y, actual.y, 3);
-			Assert.Equal(expected.z, actual.z, 3);
 		}
 
 		[Fact]

@@ -23,6 +23,25 @@ namespace PopulationEngine.Tests
 			Console.SetOut(log);
 		}
 
+		protected static Transform Group(params Vector3[] points)
+		{
+			Transform group = new GameObject("Waypoints").transform;
+			foreach (Vector3 point in points)
+			{
+				Transform child = new GameObject("Waypoint").transform;
+				child.position = point;
+				child.parent = group;
+			}
+			return group;
+		}
+
+		protected static void AssertNear(Vector3 expected, Vector3 actual)
+		{
+			Assert.Equal(expected.x, actual.x, 3);
+			Assert.Equal(expected.y, actual.y, 3);
+			Assert.Equal(expected.z, actual.z, 3);
+		}
+
 		public void Dispose()
 		{
 			Console.SetOut(console);
