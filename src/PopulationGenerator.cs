@@ -564,6 +564,21 @@ namespace PopulationEngine
 				private void Start()	//Grab total count of the NPC array and start generation on Run
 				{
 						this.objectTypeCount	= this.objectsToSpawn.Length;
+						//If we are allowed to manage generated NPC waves, we need to create an array to allocate used spawn slots
+						if(this.manageWaves == true)
+						{
+								// The wave arrays are created before StartGeneration, as every
+								// spawn writes its object into a wave slot. maxConcurrentNPC
+								// fixes how many objects can be alive in waves at once.
+								this.waveSpawnedObjects	= new GameObject[maxConcurrentNPC];
+								this.waveSlotSpawned = new bool[maxConcurrentNPC];
+		
+								for (int i = 0; i < this.maxConcurrentNPC; i++)
+								{
+										this.waveSlotSpawned[i] = false;
+								}
+						}
+						
 						if (this.runtimeEnabled)
 						{
 								// Trigger methods start from OnTriggerEnter and Custom is started
@@ -571,23 +586,6 @@ namespace PopulationEngine
 								if (this.runtimeMethod == RuntimeMethod.Instant || this.runtimeMethod == RuntimeMethod.Timed)
 								{
 										StartGeneration();
-								}
-						}
-						
-						//If we are allowed to manage generated NPC waves, we need to create an array to allocate used spawn slots
-						if(this.manageWaves == true)
-						{
-								// The wave arrays are created after StartGeneration. Only the
-								// Timed and TriggerTimed branches of spawnObject read them, and
-								// those calls come through InvokeRepeating rather than
-								// immediately. maxConcurrentNPC fixes how many objects can be
-								// alive in waves at once.
-								this.waveSpawnedObjects	= new GameObject[maxConcurrentNPC];
-								this.waveSlotSpawned = new bool[maxConcurrentNPC];
-		
-								for (int i = 0; i < this.maxConcurrentNPC; i++)
-								{
-										this.waveSlotSpawned[i] = false;
 								}
 						}
 				}

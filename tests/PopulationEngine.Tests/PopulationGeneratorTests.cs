@@ -275,6 +275,14 @@ namespace PopulationEngine.Tests
 			Assert.Equal(1, generator.spawnsDestroyed);
 			Time.Advance(1);
 			Assert.Equal(1, generator.spawnsDestroyed);
+
+			PopulationGenerator instant = Generator(RuntimeMethod.Instant);
+			instant.manageWaves = true;
+			instant.maxConcurrentNPC = 5;
+			instant.totalToSpawn = 3;
+			instant.gameObject.SendMessage("Start");
+			Assert.Equal(3, instant.totalSpawned);
+			Assert.Equal(3, Spawned(instant).Count);
 		}
 
 		[Fact]
