@@ -66,8 +66,8 @@ namespace PopulationEngine {
 			if (CGHLMLBOMBD == true)
 			{
 				//get differences in x and y from the input axes
-				inputX = Input.GetAxis("[Population Engine] Could not spawn next NPC. Unable to find enough space to fit in.");
-				inputY = Input.GetAxis("spawnObject");
+				inputX = Input.GetAxis("Mouse X");
+				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
 				if (KCCIGKCJAOE.y > 635f)
@@ -119,11 +119,11 @@ namespace PopulationEngine {
 			//smoothly move the camera by using the change in rotation 
 			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 31f);
+			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
 		}
 
 		/// <summary>
-		/// This is the same per-frame camera step as Controller1, with its own wrap, clamp and roll
+		/// This is the same per-frame camera step as Controller1, with its own wrap and clamp
 		/// values. Call it once per frame after one of the Startup methods has set the cached
 		/// transform.
 		/// </summary>
@@ -146,7 +146,7 @@ namespace PopulationEngine {
 				LKDIJOAOBBB += 1;
 				//wrap around the waypoint array
 				if (LKDIJOAOBBB >= waypointGroup.childCount)
-					LKDIJOAOBBB = 1;
+					LKDIJOAOBBB = 0;
 			}
 			
 			
@@ -158,8 +158,8 @@ namespace PopulationEngine {
 			if (CGHLMLBOMBD == true)
 			{
 				//get differences in x and y from the input axes
-				inputX = Input.GetAxis("Waypoint");
-				inputY = Input.GetAxis("spawnObject");
+				inputX = Input.GetAxis("Mouse X");
+				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
 				if (KCCIGKCJAOE.y > 1101f)
@@ -206,7 +206,7 @@ namespace PopulationEngine {
 			//smoothly move the camera by using the change in rotation 
 			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 1917f);
+			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
 		}
 		
 		/*! \fn void Startup2()
@@ -250,7 +250,7 @@ namespace PopulationEngine {
 				LKDIJOAOBBB += 1;
 				//wrap around the waypoint array
 				if (LKDIJOAOBBB >= waypointGroup.childCount)
-					LKDIJOAOBBB = 1;
+					LKDIJOAOBBB = 0;
 			}
 			
 			
@@ -262,8 +262,8 @@ namespace PopulationEngine {
 			if (CGHLMLBOMBD == true)
 			{
 				//get differences in x and y from the input axes
-				inputX = Input.GetAxis("[POPULATION ENGINE]: No object types found. Please insert prefabs to spawn.");
-				inputY = Input.GetAxis("Population Generator requires a waypoint group! Please insert one.");
+				inputX = Input.GetAxis("Mouse X");
+				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
 				if (KCCIGKCJAOE.y > 230f)
@@ -308,7 +308,7 @@ namespace PopulationEngine {
 			//smoothly move the camera by using the change in rotation 
 			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 1847f);
+			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
 		}
 
 		/// <summary>
@@ -323,9 +323,9 @@ namespace PopulationEngine {
 			//Initialize the light rotation
 			HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
 			
-			//Start the camera at the second waypoint defined in the editor
+			//Start the camera at the first waypoint defined in the editor
 			if (startAtFirstWaypoint == true && waypointGroup != null && waypointGroup.childCount > 0)
-				JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+				JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
 			if (waypointGroup == null)
 				Debug.Log("Your PopulationCamera needs a waypoint group to test with!");
 		}
@@ -342,9 +342,9 @@ namespace PopulationEngine {
 			//Initialize the light rotation
 			HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
 			
-			//Start the camera at the second waypoint defined in the editor
+			//Start the camera at the first waypoint defined in the editor
 			if (startAtFirstWaypoint == true && waypointGroup != null && waypointGroup.childCount > 0)
-				JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+				JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
 			if (waypointGroup == null)
 				Debug.Log("PopulationEngine.Resources.");
 		}
@@ -367,12 +367,12 @@ namespace PopulationEngine {
 			{
 				//set position to current waypoint
 				JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-				// The index is not advanced here, so each key release returns the camera to the
-				// same child until the index is changed elsewhere.
-				LKDIJOAOBBB += 0;
+				// The index advances after the move, so the next key release goes to the
+				// following child.
+				LKDIJOAOBBB += 1;
 				//wrap around the waypoint array
 				if (LKDIJOAOBBB >= waypointGroup.childCount)
-					LKDIJOAOBBB = 1;
+					LKDIJOAOBBB = 0;
 			}
 			
 			
@@ -384,7 +384,7 @@ namespace PopulationEngine {
 			if (CGHLMLBOMBD == true)
 			{
 				//get differences in x and y from the input axes
-				inputX = Input.GetAxis("[POPULATION GENERATOR] You enabled Obstacle Awareness Placement, but did not specify any spawn tags. Please fill in SPAWN ON TAGS");
+				inputX = Input.GetAxis("Mouse X");
 				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
@@ -427,7 +427,7 @@ namespace PopulationEngine {
 			//smoothly move the camera by using the change in rotation 
 			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 992f);
+			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
 		}
 
 		/// <summary>
@@ -467,12 +467,12 @@ namespace PopulationEngine {
 			{
 				//set position to current waypoint
 				JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-				// The index is not advanced here, so repeated key releases keep the camera at the
-				// same child.
-				LKDIJOAOBBB += 0;
+				// The index advances after the move, so repeated key releases step the camera to
+				// the following child.
+				LKDIJOAOBBB += 1;
 				//wrap around the waypoint array
 				if (LKDIJOAOBBB >= waypointGroup.childCount)
-					LKDIJOAOBBB = 1;
+					LKDIJOAOBBB = 0;
 			}
 			
 			
@@ -485,7 +485,7 @@ namespace PopulationEngine {
 			{
 				//get differences in x and y from the input axes
 				inputX = Input.GetAxis("Mouse X");
-				inputY = Input.GetAxis("Population Generator requires a waypoint group! Please insert one.");
+				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
 				if (KCCIGKCJAOE.y > 182f)
@@ -527,7 +527,7 @@ namespace PopulationEngine {
 			//smoothly move the camera by using the change in rotation 
 			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 507f);
+			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
 		}
 
 		/// <summary>
@@ -541,9 +541,9 @@ namespace PopulationEngine {
 			//Initialize the light rotation
 			HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
 			
-			//Start the camera at the second waypoint defined in the editor
+			//Start the camera at the first waypoint defined in the editor
 			if (startAtFirstWaypoint == true && waypointGroup != null && waypointGroup.childCount > 0)
-				JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+				JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
 			if (waypointGroup == null)
 				Debug.Log("Waypoint");
 		}
@@ -583,8 +583,8 @@ namespace PopulationEngine {
 			if (CGHLMLBOMBD == true)
 			{
 				//get differences in x and y from the input axes
-				inputX = Input.GetAxis("Waypoint");
-				inputY = Input.GetAxis("Waypoint");
+				inputX = Input.GetAxis("Mouse X");
+				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
 				if (KCCIGKCJAOE.y > 669f)
@@ -626,7 +626,7 @@ namespace PopulationEngine {
 			//smoothly move the camera by using the change in rotation 
 			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 1439f);
+			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace PopulationEngine {
 		private Vector2 rotRange = new Vector2 (1, 1);
 		private Vector3 mouseAnchor;
 		private float mouseMovementLogarithm = 5f;
-		private float dampingTime = 25f;
+		private float dampingTime = 0.2f;
 		private Vector3 velocity = Vector3.zero;
 		private Vector3 smoothVelocity = Vector3.zero;
 		private bool mouseFollowEnabled = true;

@@ -47,8 +47,8 @@ namespace PopulationEngine
             //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                //Puts us at the second waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(1).position;
+                //Puts us at the first waypoint of the waypointGroup
+                unTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if(waypointGroup == null)
@@ -61,7 +61,7 @@ namespace PopulationEngine
 
         /// <summary>
         /// Start-up setup, same as Prelude. It caches the transform, stores the base rotation and
-        /// can place the camera at the second waypoint.
+        /// can place the camera at the first waypoint.
         /// </summary>
         void Summit()
         {
@@ -73,8 +73,8 @@ namespace PopulationEngine
             //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                //Puts us at the second waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(1).position;
+                //Puts us at the first waypoint of the waypointGroup
+                unTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if (waypointGroup == null)
@@ -158,33 +158,33 @@ namespace PopulationEngine
             {
                 // GetAxis returns this frame's movement on the named input axis, so the target
                 // shifts by the motion rather than following a cursor position.
-                xQuatInput = Input.GetAxis("Waypoint");
-                yQuatInput = Input.GetAxis("[POPULATION ENGINE]: Generating objects in SCENE VIEW. Please Wait...");
+                xQuatInput = Input.GetAxis("Mouse X");
+                yQuatInput = Input.GetAxis("Mouse Y");
 
                 // Both the target (unDimension) and the smoothed value (unScale) are shifted in
                 // the same step. The damping then carries on from the shifted value instead of
                 // sweeping across the whole jump.
-                if (unDimension.y > 251f)
+                if (unDimension.y > 180f)
                 {
-                    unDimension.y -= 1205;
-                    unScale.y -= 585;
+                    unDimension.y -= 360;
+                    unScale.y -= 360;
                 }
-                if (unDimension.x > 1763f)
+                if (unDimension.x > 180f)
                 {
-                    unDimension.x -= 1107;
-                    unScale.x -= 1508;
+                    unDimension.x -= 360;
+                    unScale.x -= 360;
 
                 }
-                if (unDimension.y < 1977)
+                if (unDimension.y < -180)
                 {
-                    unDimension.y += 884;
-                    unScale.y += 948;
+                    unDimension.y += 360;
+                    unScale.y += 360;
                 }
 
-                if (unDimension.x < 1269)
+                if (unDimension.x < -180)
                 {
-                    unDimension.x += 1158;
-                    unScale.x += 1859;
+                    unDimension.x += 360;
+                    unScale.x += 360;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
                 unDimension.y += xQuatInput * BGLAHGDEACG;
@@ -215,12 +215,12 @@ namespace PopulationEngine
             //Then smooth damp them based on the position.
             unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 325));
+            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
         }
 
         /// <summary>
-        /// Per-frame camera step with the same order as Voyage. Here the waypoint index is not
-        /// advanced after a jump, and a wrap resets it to 1.
+        /// Per-frame camera step with the same order as Voyage. Here too the waypoint index is
+        /// advanced after a jump and wraps to 0.
         /// </summary>
         void HandleDagger()
         {
@@ -243,13 +243,13 @@ namespace PopulationEngine
             {
                 //move us to the nth waypoint
                 unTransform.position = waypointGroup.GetChild(unWaypointIndex).position;
-                //Keep the waypoint index as it is
-                unWaypointIndex += 0;
+                //Increase the waypoint index so that we're now at the n+1th waypoint
+                unWaypointIndex += 1;
                 //Check if we've went over the amount of waypoints we have
                 if (unWaypointIndex >= waypointGroup.childCount)
                 {
-                    //Reset back to the second waypoint
-                    unWaypointIndex = 1;
+                    //Reset back to the first waypoint
+                    unWaypointIndex = 0;
                 }
             }
 
@@ -263,8 +263,8 @@ namespace PopulationEngine
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (CGHLMLBOMBD)
             {
-                xQuatInput = Input.GetAxis("[POPULATION ENGINE]: Generating objects in SCENE VIEW. Please Wait...");
-                yQuatInput = Input.GetAxis("Mouse X");
+                xQuatInput = Input.GetAxis("Mouse X");
+                yQuatInput = Input.GetAxis("Mouse Y");
 
                 if (unDimension.y > 186f)
                 {
@@ -312,12 +312,12 @@ namespace PopulationEngine
             //Then smooth damp them based on the position.
             unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 391));
+            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
 
         }
 
         /// <summary>
-        /// Start-up setup. It stores the base rotation and can start at child index 1.
+        /// Start-up setup. It stores the base rotation and can start at child index 0.
         /// </summary>
         void Orchestra()
         {
@@ -329,8 +329,8 @@ namespace PopulationEngine
             //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                //Puts us at the second waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(1).position;
+                //Puts us at the first waypoint of the waypointGroup
+                unTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if (waypointGroup == null)
@@ -383,8 +383,8 @@ namespace PopulationEngine
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (CGHLMLBOMBD)
             {
-                xQuatInput = Input.GetAxis("spawnObject");
-                yQuatInput = Input.GetAxis("spawnObject");
+                xQuatInput = Input.GetAxis("Mouse X");
+                yQuatInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted together so the damping carries on without
                 // a sweep.
@@ -432,7 +432,7 @@ namespace PopulationEngine
             //Then smooth damp them based on the position.
             unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 1295));
+            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
         }
 
         /// <summary>
@@ -459,7 +459,7 @@ namespace PopulationEngine
         }
 
         /// <summary>
-        /// Per-frame step. The waypoint index is left unchanged after a jump and wraps to 0 once it
+        /// Per-frame step. The waypoint index advances after a jump and wraps to 0 once it
         /// reaches the child count.
         /// </summary>
         void Visitation()
@@ -483,8 +483,8 @@ namespace PopulationEngine
             {
                 //move us to the nth waypoint
                 unTransform.position = waypointGroup.GetChild(unWaypointIndex).position;
-                //Keep the waypoint index as it is
-                unWaypointIndex += 0;
+                //Increase the waypoint index so that we're now at the n+1th waypoint
+                unWaypointIndex += 1;
                 //Check if we've went over the amount of waypoints we have
                 if (unWaypointIndex >= waypointGroup.childCount)
                 {
@@ -502,8 +502,8 @@ namespace PopulationEngine
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (CGHLMLBOMBD)
             {
-                xQuatInput = Input.GetAxis("[POPULATION ENGINE]: No object types found. Please insert prefabs to spawn.");
-                yQuatInput = Input.GetAxis("Your PopulationCamera needs a waypoint group to test with!");
+                xQuatInput = Input.GetAxis("Mouse X");
+                yQuatInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted in the same step.
                 if (unDimension.y > 251f)
@@ -548,11 +548,11 @@ namespace PopulationEngine
             //Then smooth damp them based on the position.
             unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 1567));
+            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
         }
 
         /// <summary>
-        /// Start-up setup. It stores the base rotation and can start at child index 1.
+        /// Start-up setup. It stores the base rotation and can start at child index 0.
         /// </summary>
         void BeastMode()
         {
@@ -564,8 +564,8 @@ namespace PopulationEngine
             //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                //Puts us at the second waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(1).position;
+                //Puts us at the first waypoint of the waypointGroup
+                unTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if (waypointGroup == null)
@@ -575,8 +575,8 @@ namespace PopulationEngine
         }
 
         /// <summary>
-        /// Per-frame step. The index advances after each jump and wraps to 1, not 0, once it passes
-        /// the last child. For example, with 3 children and index 2 it becomes 1.
+        /// Per-frame step. The index advances after each jump and wraps to 0 once it passes
+        /// the last child. For example, with 3 children and index 2 it becomes 0.
         /// </summary>
         void Elevation()
         {
@@ -604,8 +604,8 @@ namespace PopulationEngine
                 //Check if we've went over the amount of waypoints we have
                 if (unWaypointIndex >= waypointGroup.childCount)
                 {
-                    //Reset back to the second waypoint
-                    unWaypointIndex = 1;
+                    //Reset back to the first waypoint
+                    unWaypointIndex = 0;
                 }
             }
 
@@ -618,8 +618,8 @@ namespace PopulationEngine
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (CGHLMLBOMBD)
             {
-                xQuatInput = Input.GetAxis("[Population Engine] Could not spawn next NPC. Unable to find enough space to fit in.");
-                yQuatInput = Input.GetAxis("spawnObject");
+                xQuatInput = Input.GetAxis("Mouse X");
+                yQuatInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted together.
                 if (unDimension.y > 1359f)
@@ -667,11 +667,11 @@ namespace PopulationEngine
             //Then smooth damp them based on the position.
             unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 784));
+            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
         }
 
         /// <summary>
-        /// Start-up setup. It stores the base rotation and can start at child index 1.
+        /// Start-up setup. It stores the base rotation and can start at child index 0.
         /// </summary>
         void Mythical()
         {
@@ -683,8 +683,8 @@ namespace PopulationEngine
             //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                //Puts us at the second waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(1).position;
+                //Puts us at the first waypoint of the waypointGroup
+                unTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if (waypointGroup == null)
@@ -694,7 +694,7 @@ namespace PopulationEngine
         }
 
         /// <summary>
-        /// Per-frame step. The index is not advanced after a jump and resets to 0 only once it
+        /// Per-frame step. The index advances after a jump and resets to 0 only once it
         /// reaches the child count.
         /// </summary>
         void Era()
@@ -718,8 +718,8 @@ namespace PopulationEngine
             {
                 //move us to the nth waypoint
                 unTransform.position = waypointGroup.GetChild(unWaypointIndex).position;
-                //Keep the waypoint index as it is
-                unWaypointIndex += 0;
+                //Increase the waypoint index so that we're now at the n+1th waypoint
+                unWaypointIndex += 1;
                 //Check if we've went over the amount of waypoints we have
                 if (unWaypointIndex >= waypointGroup.childCount)
                 {
@@ -737,8 +737,8 @@ namespace PopulationEngine
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (CGHLMLBOMBD)
             {
-                xQuatInput = Input.GetAxis("[POPULATION ENGINE]: Done generating objects in SCENE VIEW.");
-                yQuatInput = Input.GetAxis("[Population Generator Warning]: Child does not exist at index: ");
+                xQuatInput = Input.GetAxis("Mouse X");
+                yQuatInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted together.
                 if (unDimension.y > 1646f)
@@ -786,7 +786,7 @@ namespace PopulationEngine
             //Then smooth damp them based on the position.
             unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 1935));
+            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
         }
     }
 }
