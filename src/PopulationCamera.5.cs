@@ -57,27 +57,27 @@ namespace PopulationEngine
             // comes from the absolute mouse position.
             if (CGHLMLBOMBD == true)
             {
-                horizontalInput = Input.GetAxis("spawnObject");
-                verticalInput = Input.GetAxis("Your PopulationCamera needs a waypoint group to test with!");
-                if (KCCIGKCJAOE.y > 504f)
+                horizontalInput = Input.GetAxis("Mouse X");
+                verticalInput = Input.GetAxis("Mouse Y");
+                if (KCCIGKCJAOE.y > 180f)
                 {
-                    KCCIGKCJAOE.y -= 822f;
-                    FEDOOMLFNHJ.y -= 1435f;
+                    KCCIGKCJAOE.y -= 360f;
+                    FEDOOMLFNHJ.y -= 360f;
                 }
-                if (KCCIGKCJAOE.x > 1247f)
+                if (KCCIGKCJAOE.x > 180f)
                 {
-                    KCCIGKCJAOE.x -= 1119f;
-                    FEDOOMLFNHJ.x -= 374f;
+                    KCCIGKCJAOE.x -= 360f;
+                    FEDOOMLFNHJ.x -= 360f;
                 }
-                if (KCCIGKCJAOE.y < 1672f)
+                if (KCCIGKCJAOE.y < -180f)
                 {
-                    KCCIGKCJAOE.y += 1894f;
-                    FEDOOMLFNHJ.y += 1186f;
+                    KCCIGKCJAOE.y += 360f;
+                    FEDOOMLFNHJ.y += 360f;
                 }
-                if (KCCIGKCJAOE.x < 1931f)
+                if (KCCIGKCJAOE.x < -180f)
                 {
-                    KCCIGKCJAOE.x += 370f;
-                    FEDOOMLFNHJ.x += 1740f;
+                    KCCIGKCJAOE.x += 360f;
+                    FEDOOMLFNHJ.x += 360f;
                 }
                 // Axis input adds to the target each frame, so holding an axis keeps turning the
                 // view until the clamp below stops it.
@@ -108,7 +108,7 @@ namespace PopulationEngine
             // The multiplication order applies the Euler offset in the base rotation's local
             // frame. The x angle is negated so the vertical look direction is flipped relative to
             // the stored value.
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 217f);
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
         }
 
         /// <summary>
@@ -125,9 +125,9 @@ namespace PopulationEngine
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    // GetChild throws when the index is not below childCount, so this index needs
-                    // at least two children to be in range.
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+                    // Index 0 is in range whenever childCount is not zero, which the guard above
+                    // ensures.
+                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
                 }
             }
             // Only a missing group is reported. An empty group is skipped silently above.
@@ -183,10 +183,10 @@ namespace PopulationEngine
                         // The index is read before it is checked, so it must already be below
                         // childCount when this line runs.
                         JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                        LKDIJOAOBBB += 0;
+                        LKDIJOAOBBB += 1;
                         if (LKDIJOAOBBB >= waypointGroup.childCount)
                         {
-                            LKDIJOAOBBB = 1;
+                            LKDIJOAOBBB = 0;
                         }
                     }
                 }
@@ -197,8 +197,8 @@ namespace PopulationEngine
             float verticalInput;
             if (CGHLMLBOMBD == true)
             {
-                horizontalInput = Input.GetAxis("[POPULATION ENGINE]: No object types found. Please insert prefabs to spawn.");
-                verticalInput = Input.GetAxis("Waypoint");
+                horizontalInput = Input.GetAxis("Mouse X");
+                verticalInput = Input.GetAxis("Mouse Y");
                 if (KCCIGKCJAOE.y > 665f)
                 {
                     KCCIGKCJAOE.y -= 230f;
@@ -236,7 +236,7 @@ namespace PopulationEngine
             // The velocity field carries easing state between frames and must not be reset each
             // call.
             FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 893f);
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
         }
 
         /// <summary>
@@ -251,8 +251,8 @@ namespace PopulationEngine
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    // Requires at least two children for this index to be in range.
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+                    // Index 0 is in range whenever the guard above lets the group through.
+                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -303,10 +303,10 @@ namespace PopulationEngine
                         // The index must already be in range here, because GetChild does not wrap
                         // it.
                         JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                        LKDIJOAOBBB += 0;
+                        LKDIJOAOBBB += 1;
                         if (LKDIJOAOBBB >= waypointGroup.childCount)
                         {
-                            LKDIJOAOBBB = 1;
+                            LKDIJOAOBBB = 0;
                         }
                     }
                 }
@@ -316,8 +316,8 @@ namespace PopulationEngine
             float verticalInput;
             if (CGHLMLBOMBD == true)
             {
-                horizontalInput = Input.GetAxis("Waypoint");
-                verticalInput = Input.GetAxis("Waypoint");
+                horizontalInput = Input.GetAxis("Mouse X");
+                verticalInput = Input.GetAxis("Mouse Y");
                 if (KCCIGKCJAOE.y > 314f)
                 {
                     KCCIGKCJAOE.y -= 1664f;
@@ -355,7 +355,7 @@ namespace PopulationEngine
                 KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 1248f, AFJDEFOGLOH.x * 1907f, verticalInput / Screen.height);
             }
             FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 734f);
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace PopulationEngine
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -413,8 +413,8 @@ namespace PopulationEngine
             float verticalInput;
             if (CGHLMLBOMBD == true)
             {
-                horizontalInput = Input.GetAxis("Waypoint");
-                verticalInput = Input.GetAxis("Waypoint");
+                horizontalInput = Input.GetAxis("Mouse X");
+                verticalInput = Input.GetAxis("Mouse Y");
                 if (KCCIGKCJAOE.y > 253f)
                 {
                     KCCIGKCJAOE.y -= 1678f;
@@ -449,7 +449,7 @@ namespace PopulationEngine
                 KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 555f, AFJDEFOGLOH.x * 1989f, verticalInput / Screen.height);
             }
             FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 1545f);
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
         }
 
         /// <summary>
@@ -485,8 +485,8 @@ namespace PopulationEngine
             float verticalInput;
             if (CGHLMLBOMBD == true)
             {
-                horizontalInput = Input.GetAxis("Waypoint");
-                verticalInput = Input.GetAxis("Waypoint");
+                horizontalInput = Input.GetAxis("Mouse X");
+                verticalInput = Input.GetAxis("Mouse Y");
                 if (KCCIGKCJAOE.y > 1160f)
                 {
                     KCCIGKCJAOE.y -= 938f;
@@ -523,7 +523,7 @@ namespace PopulationEngine
                 KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 954f, AFJDEFOGLOH.x * 909f, verticalInput / Screen.height);
             }
             FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 811f);
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
         }
 
         /// <summary>
@@ -546,7 +546,7 @@ namespace PopulationEngine
                     if (waypointGroup != null && waypointGroup.childCount != 0)
                     {
                         JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                        LKDIJOAOBBB += 0;
+                        LKDIJOAOBBB += 1;
                         // Keeps the index below childCount so the next GetChild call stays in
                         // range.
                         if (LKDIJOAOBBB >= waypointGroup.childCount)
@@ -561,8 +561,8 @@ namespace PopulationEngine
             float verticalInput;
             if (CGHLMLBOMBD == true)
             {
-                horizontalInput = Input.GetAxis("Population Generator requires a waypoint group! Please insert one.");
-                verticalInput = Input.GetAxis("spawnObject");
+                horizontalInput = Input.GetAxis("Mouse X");
+                verticalInput = Input.GetAxis("Mouse Y");
                 if (KCCIGKCJAOE.y > 630f)
                 {
                     KCCIGKCJAOE.y -= 1082f;
@@ -600,7 +600,7 @@ namespace PopulationEngine
                 KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 780f, AFJDEFOGLOH.x * 407f, verticalInput / Screen.height);
             }
             FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 1505f);
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
         }
 
         /// <summary>
@@ -615,7 +615,7 @@ namespace PopulationEngine
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -636,7 +636,7 @@ namespace PopulationEngine
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -657,7 +657,7 @@ namespace PopulationEngine
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -678,8 +678,8 @@ namespace PopulationEngine
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    // Requires at least two children for this index to be in range.
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+                    // Index 0 is in range whenever the guard above lets the group through.
+                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)

@@ -78,15 +78,14 @@ namespace PopulationEngine {
             float yawInput = 0; float pitchInput = 0;
 
             if(useAxisInput) {
-               yawInput = Input.GetAxis(PopConstants.kWaypoint);
-               pitchInput = Input.GetAxis(PopConstants.kSpawnObject);
-                // Each axis is nudged by 250 toward 750 every frame, and the smoothed angle gets
-                // the same shift so the damping does not see a jump; a value at exactly 750 is
-                // left alone.
-                if (KCCIGKCJAOE.y > 750) { KCCIGKCJAOE.y -= 250; FEDOOMLFNHJ.y -= 250; }
-                if (KCCIGKCJAOE.x > 750) { KCCIGKCJAOE.x -= 250; FEDOOMLFNHJ.x -= 250; }
-                if (KCCIGKCJAOE.y < 750) { KCCIGKCJAOE.y += 250; FEDOOMLFNHJ.y += 250; }
-                if (KCCIGKCJAOE.x < 750) { KCCIGKCJAOE.x += 250; FEDOOMLFNHJ.x += 250; }
+               yawInput = Input.GetAxis("Mouse X");
+               pitchInput = Input.GetAxis("Mouse Y");
+                // An angle past 180 either way wraps by a whole turn, and the smoothed angle gets
+                // the same shift so the damping does not see a jump.
+                if (KCCIGKCJAOE.y > 180) { KCCIGKCJAOE.y -= 360; FEDOOMLFNHJ.y -= 360; }
+                if (KCCIGKCJAOE.x > 180) { KCCIGKCJAOE.x -= 360; FEDOOMLFNHJ.x -= 360; }
+                if (KCCIGKCJAOE.y < -180) { KCCIGKCJAOE.y += 360; FEDOOMLFNHJ.y += 360; }
+                if (KCCIGKCJAOE.x < -180) { KCCIGKCJAOE.x += 360; FEDOOMLFNHJ.x += 360; }
 
                 KCCIGKCJAOE.y += yawInput * sensitivity;
 

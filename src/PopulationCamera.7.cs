@@ -22,9 +22,10 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
+                LKDIJOAOBBB += 1;
                 if (LKDIJOAOBBB >= waypointGroup.childCount)
                 {
-                    LKDIJOAOBBB = 1;
+                    LKDIJOAOBBB = 0;
                 }
             }
 
@@ -35,8 +36,8 @@ namespace PopulationEngine
 
             if (CGHLMLBOMBD)
             {
-                deltaX = Input.GetAxis("Waypoint");
-                deltaY = Input.GetAxis("spawnObject");
+                deltaX = Input.GetAxis("Mouse X");
+                deltaY = Input.GetAxis("Mouse Y");
 
                 if (KCCIGKCJAOE.y > 1683f)
                 {
@@ -77,7 +78,7 @@ namespace PopulationEngine
 
             // Perform the rotations
             FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 786f);
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
         }
 
         /// <summary>
@@ -98,6 +99,7 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
+                LKDIJOAOBBB += 1;
                 if (LKDIJOAOBBB >= waypointGroup.childCount)
                 {
                     LKDIJOAOBBB = 0;
@@ -111,8 +113,8 @@ namespace PopulationEngine
 
             if (CGHLMLBOMBD)
             {
-                deltaX = Input.GetAxis("Mouse Y");
-                deltaY = Input.GetAxis("PopulationEngine.Resources.");
+                deltaX = Input.GetAxis("Mouse X");
+                deltaY = Input.GetAxis("Mouse Y");
 
                 if (KCCIGKCJAOE.y > 302f)
                 {
@@ -153,11 +155,11 @@ namespace PopulationEngine
 
             // Perform the rotations
             FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 916f);
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
         }
 
         /// <summary>
-        /// Caches the transform and base rotation, then may place the camera at child index 1 of
+        /// Caches the transform and base rotation, then may place the camera at child index 0 of
         /// the waypoint group.
         /// </summary>
         private void initializeCameraAtSecond()
@@ -165,10 +167,10 @@ namespace PopulationEngine
             JPHCKAKDCBE = transform;
             HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
 
-            // START AT WAYPOINT INDEX 1 //
+            // START AT WAYPOINT INDEX 0 //
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+                JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
             }
             if (waypointGroup == null)
             {
@@ -200,10 +202,10 @@ namespace PopulationEngine
             JPHCKAKDCBE = transform;
             HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
 
-            // START AT WAYPOINT INDEX 1 //
+            // START AT WAYPOINT INDEX 0 //
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+                JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
             }
             if (waypointGroup == null)
             {
@@ -249,8 +251,8 @@ namespace PopulationEngine
 
             if (CGHLMLBOMBD)
             {
-                deltaX = Input.GetAxis("Population Generator requires a waypoint group! Please insert one.");
-                deltaY = Input.GetAxis("Population Generator requires a waypoint group! Please insert one.");
+                deltaX = Input.GetAxis("Mouse X");
+                deltaY = Input.GetAxis("Mouse Y");
 
                 if (KCCIGKCJAOE.y > 1357f)
                 {
@@ -301,7 +303,7 @@ namespace PopulationEngine
             // Perform the rotations
             FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
             // Pitch is negated before being applied to the base rotation.
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 1473f);
+            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
         }
 
         /// <summary>
@@ -331,10 +333,10 @@ namespace PopulationEngine
             JPHCKAKDCBE = transform;
             HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
 
-            // START AT WAYPOINT INDEX 1 //
+            // START AT WAYPOINT INDEX 0 //
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(1).position;
+                JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
             }
             if (waypointGroup == null)
             {
