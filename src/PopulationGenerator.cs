@@ -279,7 +279,7 @@ namespace PopulationEngine
 						}
 
 						Assembly assembly = Assembly.GetExecutingAssembly();
-						Stream stream = assembly.GetManifestResourceStream("PopulationEngine.Resources." + resourceName);
+						using Stream stream = assembly.GetManifestResourceStream("PopulationEngine.Resources." + resourceName);
 						// width and height only size the texture before loading. LoadImage
 						// replaces them with the decoded image size.
 						texture = new Texture2D(width, height, TextureFormat.ARGB32, false);
@@ -1007,9 +1007,9 @@ namespace PopulationEngine
 
 			/// <summary>
 			/// Casts down from spawnRadius above at the centre, then at 8 points proximityDistance
-			/// away. The else-if chain stops at the first ray that hits anything, so only that hit
-			/// is tested for NPCEvents. With distance 2, the points are at offsets of 0 or ±2 on x
-			/// and z.
+			/// away. Every ray that hits something is tested for NPCEvents, so an NPC under any of
+			/// the nine points refuses the spot. With distance 2, the points are at offsets of 0 or
+			/// ±2 on x and z.
 			/// </summary>
 			private bool CheckProximity(Vector3 generatorPosition)	//Check if a space is free of other NPCs
 				{
@@ -1028,56 +1028,56 @@ namespace PopulationEngine
 							flag = false;
 						}
 					}
-					else if (Physics.Raycast(new Vector3(vector.x, vector.y, vector.z + this.proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(vector.x, vector.y, vector.z + this.proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{					
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
 							flag = false;
 						}
 					}
-					else if (Physics.Raycast(new Vector3(vector.x + proximityDistance, vector.y, vector.z + proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(vector.x + proximityDistance, vector.y, vector.z + proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{		
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
 							flag = false;
 						}
 					}
-					else if (Physics.Raycast(new Vector3(vector.x - proximityDistance, vector.y, vector.z + proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(vector.x - proximityDistance, vector.y, vector.z + proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{			
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
 							flag = false;
 						}
 					}
-					else if (Physics.Raycast(new Vector3(vector.x, vector.y, vector.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(vector.x, vector.y, vector.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{			
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
 							flag = false;
 						}
 					}
-					else if (Physics.Raycast(new Vector3(vector.x + proximityDistance, vector.y, vector.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(vector.x + proximityDistance, vector.y, vector.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{		
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
 							flag = false;
 						}
 					}
-					else if (Physics.Raycast(new Vector3(vector.x - proximityDistance, vector.y, vector.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(vector.x - proximityDistance, vector.y, vector.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{		
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
 							flag = false;
 						}
 					}
-					else if (Physics.Raycast(new Vector3(vector.x + proximityDistance, vector.y, vector.z), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(vector.x + proximityDistance, vector.y, vector.z), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
 							flag = false;
 						}
 					}
-					else if (Physics.Raycast(new Vector3(vector.x - proximityDistance, vector.y, vector.z), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(vector.x - proximityDistance, vector.y, vector.z), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{

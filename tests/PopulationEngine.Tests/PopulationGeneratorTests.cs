@@ -231,6 +231,18 @@ namespace PopulationEngine.Tests
 			Object.Destroy(blocker);
 			generator.ManualGeneration();
 			Assert.Single(Spawned(generator));
+
+			GameObject neighbour = new GameObject("Neighbour");
+			neighbour.transform.position = new Vector3(53, 0, 50);
+			neighbour.AddComponent<NPCEvents>();
+			neighbour.AddComponent<BoxCollider>().size = new Vector3(2.6f, 1, 2.6f);
+			PopulationGenerator beside = Generator(RuntimeMethod.Custom, new Vector3(50, 0, 50));
+			beside.proximityEnabled = true;
+			beside.spawnRadius = 1;
+			beside.proximityDistance = 3;
+			beside.totalToSpawn = 1;
+			beside.ManualGeneration();
+			Assert.Empty(Spawned(beside));
 		}
 
 		[Fact]
