@@ -53,11 +53,8 @@ namespace PopulationEngine
 							// segments; the first child has no predecessor.
 							if (i > 0)
 							{
-								if (Draw_As_Loop)
-								{
-									Gizmos.color = color;
-									Gizmos.DrawLine(base.transform.GetChild(i - 1).position, base.transform.GetChild(i).position);
-								}
+								Gizmos.color = color;
+								Gizmos.DrawLine(base.transform.GetChild(i - 1).position, base.transform.GetChild(i).position);
 							}
 						}
 					}
