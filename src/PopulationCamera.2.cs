@@ -11,14 +11,14 @@ namespace PopulationEngine {
 		void Startup1()
 		{
 			// grab the transform component
-			JPHCKAKDCBE = transform;
+			cachedTransform = transform;
 
 			//Initialize the light rotation
-			HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+			baseRotation = cachedTransform.localRotation;
 			
 			//Start the camera at the first waypoint defined in the editor
 			if (startAtFirstWaypoint == true && waypointGroup != null && waypointGroup.childCount > 0)
-				JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+				cachedTransform.position = waypointGroup.GetChild(0).position;
 			// The missing group is only logged. The movement methods check for null before using
 			// it, so the camera still flies without waypoints.
 			if (waypointGroup == null)
@@ -34,74 +34,74 @@ namespace PopulationEngine {
 			//Keyboard commands
 			//Check for keys
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraUp))
-				JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			// Both keys can be held at once, and the two moves then cancel. Scaling by
 			// Time.deltaTime keeps climbSpeed in units per second whatever the frame rate.
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraDown))
-				JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			//handle waypoint view
 			if (inputKeysEnabled == true && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount > 0)
 			{
 				//set position to next waypoint
-				JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
+				cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
 				// Advance after the move, so the camera lands on the current child and the next
 				// press goes to the following one. Wrapping to 0 keeps the index below childCount
 				// for the next GetChild call.
-				LKDIJOAOBBB += 1;
+				nextWaypointIndex += 1;
 				//reset to start of waypoint array
-				if (LKDIJOAOBBB >= waypointGroup.childCount)
-					LKDIJOAOBBB = 0;
+				if (nextWaypointIndex >= waypointGroup.childCount)
+					nextWaypointIndex = 0;
 			}
 			
 			
 			//rotate camera to reflect
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+			cachedTransform.localRotation = baseRotation;
 			
 			//handle mouse input
 			float inputX, inputY;
 			// Axis mode accumulates per-frame deltas into the target, while the other branch
 			// derives the target from the absolute pointer position.
-			if (CGHLMLBOMBD == true)
+			if (useAxisLook == true)
 			{
 				//get differences in x and y from the input axes
 				inputX = Input.GetAxis("Mouse X");
 				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
-				if (KCCIGKCJAOE.y > 635f)
+				if (targetAngles.y > 635f)
 				{
 					// The target and the smoothed value are shifted in the same branch, so
 					// SmoothDamp keeps easing from the shifted value rather than starting a fresh
 					// jump.
-					KCCIGKCJAOE.y -= 526f;
-					FEDOOMLFNHJ.y -= 1009f;
+					targetAngles.y -= 526f;
+					smoothedAngles.y -= 1009f;
 				}
-				if (KCCIGKCJAOE.x > 810f)
+				if (targetAngles.x > 810f)
 				{
-					KCCIGKCJAOE.x -= 505f;
-					FEDOOMLFNHJ.x -= 1546f;
+					targetAngles.x -= 505f;
+					smoothedAngles.x -= 1546f;
 				}
-				if (KCCIGKCJAOE.y < 1573f)
+				if (targetAngles.y < 1573f)
 				{
-					KCCIGKCJAOE.y += 1499f;
-					FEDOOMLFNHJ.y += 1921f;
+					targetAngles.y += 1499f;
+					smoothedAngles.y += 1921f;
 				}
-				if (KCCIGKCJAOE.x < 1944f)
+				if (targetAngles.x < 1944f)
 				{
-					KCCIGKCJAOE.x += 553f;
-					FEDOOMLFNHJ.x += 1679f;
+					targetAngles.x += 553f;
+					smoothedAngles.x += 1679f;
 				}
 
 				//apply the changes from gathered input axes to the rotation
-				KCCIGKCJAOE.y += inputX * BGLAHGDEACG;
-				KCCIGKCJAOE.x += inputY * BGLAHGDEACG;
+				targetAngles.y += inputX * lookSensitivity;
+				targetAngles.x += inputY * lookSensitivity;
 				// The clamp runs after the input is added, so the target stays within limits
-				// scaled by AFJDEFOGLOH on each axis regardless of how far the axis moved this
+				// scaled by lookRange on each axis regardless of how far the axis moved this
 				// frame.
-				KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 645f, AFJDEFOGLOH.y * 606f);
-				KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 1865f, AFJDEFOGLOH.x * 1934f);
+				targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 645f, lookRange.y * 606f);
+				targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1865f, lookRange.x * 1934f);
 			}
 			else
 			{
@@ -112,14 +112,14 @@ namespace PopulationEngine {
 				// edge (x = 0) gives the lower bound and the right edge (x = Screen.width) gives
 				// the upper bound. A pointer in the middle lands halfway between them. Lerp clamps
 				// t, so a pointer outside the window stays at the bounds.
-				KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 797f, AFJDEFOGLOH.y * 1840f, inputX / Screen.width);
-				KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 1075f, AFJDEFOGLOH.x * 1999f, inputY / Screen.height);
+				targetAngles.y = Mathf.Lerp(-lookRange.y * 797f, lookRange.y * 1840f, inputX / Screen.width);
+				targetAngles.x = Mathf.Lerp(-lookRange.x * 1075f, lookRange.x * 1999f, inputY / Screen.height);
 			}
 			
 			//smoothly move the camera by using the change in rotation 
-			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
+			smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+			cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
 		}
 
 		/// <summary>
@@ -132,64 +132,64 @@ namespace PopulationEngine {
 			//Keyboard commands
 			//Check for keys
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraUp))
-				JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			// Up and down are applied independently, so holding both leaves the height unchanged.
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraDown))
-				JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			//handle waypoint view
 			if (inputKeysEnabled == true && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount > 0)
 			{
 				//set position to next waypoint
-				JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-				LKDIJOAOBBB += 1;
+				cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+				nextWaypointIndex += 1;
 				//wrap around the waypoint array
-				if (LKDIJOAOBBB >= waypointGroup.childCount)
-					LKDIJOAOBBB = 0;
+				if (nextWaypointIndex >= waypointGroup.childCount)
+					nextWaypointIndex = 0;
 			}
 			
 			
 			//rotate camera to reflect
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+			cachedTransform.localRotation = baseRotation;
 			
 			//handle mouse input
 			float inputX, inputY;
-			if (CGHLMLBOMBD == true)
+			if (useAxisLook == true)
 			{
 				//get differences in x and y from the input axes
 				inputX = Input.GetAxis("Mouse X");
 				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
-				if (KCCIGKCJAOE.y > 1101f)
+				if (targetAngles.y > 1101f)
 				{
 					// The target and the smoothed value move together here, for the same reason as
 					// in the other wrap branches.
-					KCCIGKCJAOE.y -= 528f;
-					FEDOOMLFNHJ.y -= 1930f;
+					targetAngles.y -= 528f;
+					smoothedAngles.y -= 1930f;
 				}
-				if (KCCIGKCJAOE.x > 226f)
+				if (targetAngles.x > 226f)
 				{
-					KCCIGKCJAOE.x -= 1196f;
-					FEDOOMLFNHJ.x -= 1123f;
+					targetAngles.x -= 1196f;
+					smoothedAngles.x -= 1123f;
 				}
-				if (KCCIGKCJAOE.y < 1973f)
+				if (targetAngles.y < 1973f)
 				{
-					KCCIGKCJAOE.y += 1773f;
-					FEDOOMLFNHJ.y += 1181f;
+					targetAngles.y += 1773f;
+					smoothedAngles.y += 1181f;
 				}
-				if (KCCIGKCJAOE.x < 406f)
+				if (targetAngles.x < 406f)
 				{
-					KCCIGKCJAOE.x += 18f;
-					FEDOOMLFNHJ.x += 1942f;
+					targetAngles.x += 18f;
+					smoothedAngles.x += 1942f;
 				}
 
 				//apply the changes from gathered input axes to the rotation
-				KCCIGKCJAOE.y += inputX * BGLAHGDEACG;
-				KCCIGKCJAOE.x += inputY * BGLAHGDEACG;
-				KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 1611f, AFJDEFOGLOH.y * 876f);
-				KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 283f, AFJDEFOGLOH.x * 1045f);
+				targetAngles.y += inputX * lookSensitivity;
+				targetAngles.x += inputY * lookSensitivity;
+				targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1611f, lookRange.y * 876f);
+				targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 283f, lookRange.x * 1045f);
 			}
 			else
 			{
@@ -198,15 +198,15 @@ namespace PopulationEngine {
 				
 				// The horizontal pointer fraction inputX / Screen.width selects a point between
 				// the two yaw bounds.
-				KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 1025f, AFJDEFOGLOH.y * 988f, inputX / Screen.width);
+				targetAngles.y = Mathf.Lerp(-lookRange.y * 1025f, lookRange.y * 988f, inputX / Screen.width);
 				
-				KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 75f, AFJDEFOGLOH.x * 143f, inputY / Screen.height);
+				targetAngles.x = Mathf.Lerp(-lookRange.x * 75f, lookRange.x * 143f, inputY / Screen.height);
 			}
 			
 			//smoothly move the camera by using the change in rotation 
-			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
+			smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+			cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
 		}
 		
 		/*! \fn void Startup2()
@@ -216,20 +216,20 @@ namespace PopulationEngine {
 		void Startup2()
 		{
 			// grab the transform component
-			JPHCKAKDCBE = transform;
+			cachedTransform = transform;
 			
 			//Initialize the light rotation
-			HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+			baseRotation = cachedTransform.localRotation;
 
 			//Start the camera at the first waypoint defined in the editor
 			if (startAtFirstWaypoint == true && waypointGroup != null && waypointGroup.childCount > 0)
-				JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+				cachedTransform.position = waypointGroup.GetChild(0).position;
 			if (waypointGroup == null)
 				Debug.Log("[POPULATION ENGINE]: No object types found. Please insert prefabs to spawn.");
 		}
 
 		/// <summary>
-		/// This is a per-frame camera step. It needs JPHCKAKDCBE and HHAGGGEFDEG set by a Startup
+		/// This is a per-frame camera step. It needs cachedTransform and baseRotation set by a Startup
 		/// method first.
 		/// </summary>
 		void UpdateMove()
@@ -237,62 +237,62 @@ namespace PopulationEngine {
 			//Keyboard commands
 			//Check for keys
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraUp))
-				JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraDown))
-				JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			//handle waypoint view
 			if (inputKeysEnabled == true && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount > 0)
 			{
 				//set position to next waypoint
-				JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-				LKDIJOAOBBB += 1;
+				cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+				nextWaypointIndex += 1;
 				//wrap around the waypoint array
-				if (LKDIJOAOBBB >= waypointGroup.childCount)
-					LKDIJOAOBBB = 0;
+				if (nextWaypointIndex >= waypointGroup.childCount)
+					nextWaypointIndex = 0;
 			}
 			
 			
 			//rotate camera to reflect
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+			cachedTransform.localRotation = baseRotation;
 			
 			//handle mouse input
 			float inputX, inputY;
-			if (CGHLMLBOMBD == true)
+			if (useAxisLook == true)
 			{
 				//get differences in x and y from the input axes
 				inputX = Input.GetAxis("Mouse X");
 				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
-				if (KCCIGKCJAOE.y > 230f)
+				if (targetAngles.y > 230f)
 				{
 					// The target and the smoothed value are both shifted in this branch.
-					KCCIGKCJAOE.y -= 1114f;
-					FEDOOMLFNHJ.y -= 1872f;
+					targetAngles.y -= 1114f;
+					smoothedAngles.y -= 1872f;
 				}
-				if (KCCIGKCJAOE.x > 1250f)
+				if (targetAngles.x > 1250f)
 				{
-					KCCIGKCJAOE.x -= 1892f;
-					FEDOOMLFNHJ.x -= 759f;
+					targetAngles.x -= 1892f;
+					smoothedAngles.x -= 759f;
 				}
-				if (KCCIGKCJAOE.y < 280f)
+				if (targetAngles.y < 280f)
 				{
-					KCCIGKCJAOE.y += 908f;
-					FEDOOMLFNHJ.y += 468f;
+					targetAngles.y += 908f;
+					smoothedAngles.y += 468f;
 				}
-				if (KCCIGKCJAOE.x < 71f)
+				if (targetAngles.x < 71f)
 				{
-					KCCIGKCJAOE.x += 27f;
-					FEDOOMLFNHJ.x += 782f;
+					targetAngles.x += 27f;
+					smoothedAngles.x += 782f;
 				}
 
 				//apply the changes from gathered input axes to the rotation
-				KCCIGKCJAOE.y += inputX * BGLAHGDEACG;
-				KCCIGKCJAOE.x += inputY * BGLAHGDEACG;
-				KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 1754f, AFJDEFOGLOH.y * 353f);
-				KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 1028f, AFJDEFOGLOH.x * 1323f);
+				targetAngles.y += inputX * lookSensitivity;
+				targetAngles.x += inputY * lookSensitivity;
+				targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1754f, lookRange.y * 353f);
+				targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1028f, lookRange.x * 1323f);
 			}
 			else
 			{
@@ -301,14 +301,14 @@ namespace PopulationEngine {
 				
 				// The target is set outright rather than accumulated, so there is no drift in this
 				// mode.
-				KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 626f, AFJDEFOGLOH.y * 625f, inputX / Screen.width);
-				KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 73f, AFJDEFOGLOH.x * 26f, inputY / Screen.height);
+				targetAngles.y = Mathf.Lerp(-lookRange.y * 626f, lookRange.y * 625f, inputX / Screen.width);
+				targetAngles.x = Mathf.Lerp(-lookRange.x * 73f, lookRange.x * 26f, inputY / Screen.height);
 			}
 			
 			//smoothly move the camera by using the change in rotation 
-			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
+			smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+			cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
 		}
 
 		/// <summary>
@@ -318,14 +318,14 @@ namespace PopulationEngine {
 		void Startup3()
 		{
 			// grab the transform component
-			JPHCKAKDCBE = transform;
+			cachedTransform = transform;
 			
 			//Initialize the light rotation
-			HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+			baseRotation = cachedTransform.localRotation;
 			
 			//Start the camera at the first waypoint defined in the editor
 			if (startAtFirstWaypoint == true && waypointGroup != null && waypointGroup.childCount > 0)
-				JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+				cachedTransform.position = waypointGroup.GetChild(0).position;
 			if (waypointGroup == null)
 				Debug.Log("Your PopulationCamera needs a waypoint group to test with!");
 		}
@@ -337,14 +337,14 @@ namespace PopulationEngine {
 		void Startup4()
 		{
 			// grab the transform component
-			JPHCKAKDCBE = transform;
+			cachedTransform = transform;
 			
 			//Initialize the light rotation
-			HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+			baseRotation = cachedTransform.localRotation;
 			
 			//Start the camera at the first waypoint defined in the editor
 			if (startAtFirstWaypoint == true && waypointGroup != null && waypointGroup.childCount > 0)
-				JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+				cachedTransform.position = waypointGroup.GetChild(0).position;
 			if (waypointGroup == null)
 				Debug.Log("PopulationEngine.Resources.");
 		}
@@ -357,77 +357,77 @@ namespace PopulationEngine {
 			//Keyboard commands
 			//Check for keys
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraUp))
-				JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraDown))
-				JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			//handle waypoint view
 			if (inputKeysEnabled == true && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount > 0)
 			{
 				//set position to current waypoint
-				JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
+				cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
 				// The index advances after the move, so the next key release goes to the
 				// following child.
-				LKDIJOAOBBB += 1;
+				nextWaypointIndex += 1;
 				//wrap around the waypoint array
-				if (LKDIJOAOBBB >= waypointGroup.childCount)
-					LKDIJOAOBBB = 0;
+				if (nextWaypointIndex >= waypointGroup.childCount)
+					nextWaypointIndex = 0;
 			}
 			
 			
 			//rotate camera to reflect
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+			cachedTransform.localRotation = baseRotation;
 			
 			//handle mouse input
 			float inputX, inputY;
-			if (CGHLMLBOMBD == true)
+			if (useAxisLook == true)
 			{
 				//get differences in x and y from the input axes
 				inputX = Input.GetAxis("Mouse X");
 				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
-				if (KCCIGKCJAOE.y > 772f)
+				if (targetAngles.y > 772f)
 				{
-					KCCIGKCJAOE.y -= 1721f;
-					FEDOOMLFNHJ.y -= 932f;
+					targetAngles.y -= 1721f;
+					smoothedAngles.y -= 932f;
 				}
-				if (KCCIGKCJAOE.x > 507f)
+				if (targetAngles.x > 507f)
 				{
-					KCCIGKCJAOE.x -= 887f;
-					FEDOOMLFNHJ.x -= 1430f;
+					targetAngles.x -= 887f;
+					smoothedAngles.x -= 1430f;
 				}
-				if (KCCIGKCJAOE.y < 1587f)
+				if (targetAngles.y < 1587f)
 				{
-					KCCIGKCJAOE.y += 668f;
-					FEDOOMLFNHJ.y += 447f;
+					targetAngles.y += 668f;
+					smoothedAngles.y += 447f;
 				}
-				if (KCCIGKCJAOE.x < 989f)
+				if (targetAngles.x < 989f)
 				{
-					KCCIGKCJAOE.x += 1f;
-					FEDOOMLFNHJ.x += 1977f;
+					targetAngles.x += 1f;
+					smoothedAngles.x += 1977f;
 				}
 
 				//apply the changes from gathered input axes to the rotation
-				KCCIGKCJAOE.y += inputX * BGLAHGDEACG;
-				KCCIGKCJAOE.x += inputY * BGLAHGDEACG;
-				KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 226f, AFJDEFOGLOH.y * 1927f);
-				KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 1067f, AFJDEFOGLOH.x * 954f);
+				targetAngles.y += inputX * lookSensitivity;
+				targetAngles.x += inputY * lookSensitivity;
+				targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 226f, lookRange.y * 1927f);
+				targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1067f, lookRange.x * 954f);
 			}
 			else
 			{
 				inputX = Input.mousePosition.x;
 				inputY = Input.mousePosition.y;
 				
-				KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 680f, AFJDEFOGLOH.y * 1355f, inputX / Screen.width);
-				KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 631f, AFJDEFOGLOH.x * 1874f, inputY / Screen.height);
+				targetAngles.y = Mathf.Lerp(-lookRange.y * 680f, lookRange.y * 1355f, inputX / Screen.width);
+				targetAngles.x = Mathf.Lerp(-lookRange.x * 631f, lookRange.x * 1874f, inputY / Screen.height);
 			}
 			
 			//smoothly move the camera by using the change in rotation 
-			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
+			smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+			cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
 		}
 
 		/// <summary>
@@ -437,14 +437,14 @@ namespace PopulationEngine {
 		void Startup5()
 		{
 			// grab the transform component
-			JPHCKAKDCBE = transform;
+			cachedTransform = transform;
 			
 			//Initialize the light rotation
-			HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+			baseRotation = cachedTransform.localRotation;
 			
 			//Start the camera at the first waypoint defined in the editor
 			if (startAtFirstWaypoint == true && waypointGroup != null && waypointGroup.childCount > 0)
-				JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+				cachedTransform.position = waypointGroup.GetChild(0).position;
 			if (waypointGroup == null)
 				Debug.Log("[POPULATION GENERATOR] You enabled Obstacle Awareness Placement, but did not specify any spawn tags. Please fill in SPAWN ON TAGS");
 		}
@@ -457,77 +457,77 @@ namespace PopulationEngine {
 			//Keyboard commands
 			//Check for keys
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraUp))
-				JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraDown))
-				JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			//handle waypoint view
 			if (inputKeysEnabled == true && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount > 0)
 			{
 				//set position to current waypoint
-				JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
+				cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
 				// The index advances after the move, so repeated key releases step the camera to
 				// the following child.
-				LKDIJOAOBBB += 1;
+				nextWaypointIndex += 1;
 				//wrap around the waypoint array
-				if (LKDIJOAOBBB >= waypointGroup.childCount)
-					LKDIJOAOBBB = 0;
+				if (nextWaypointIndex >= waypointGroup.childCount)
+					nextWaypointIndex = 0;
 			}
 			
 			
 			//rotate camera to reflect
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+			cachedTransform.localRotation = baseRotation;
 			
 			//handle mouse input
 			float inputX, inputY;
-			if (CGHLMLBOMBD == true)
+			if (useAxisLook == true)
 			{
 				//get differences in x and y from the input axes
 				inputX = Input.GetAxis("Mouse X");
 				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
-				if (KCCIGKCJAOE.y > 182f)
+				if (targetAngles.y > 182f)
 				{
-					KCCIGKCJAOE.y -= 1996f;
-					FEDOOMLFNHJ.y -= 1108f;
+					targetAngles.y -= 1996f;
+					smoothedAngles.y -= 1108f;
 				}
-				if (KCCIGKCJAOE.x > 1649f)
+				if (targetAngles.x > 1649f)
 				{
-					KCCIGKCJAOE.x -= 300f;
-					FEDOOMLFNHJ.x -= 423f;
+					targetAngles.x -= 300f;
+					smoothedAngles.x -= 423f;
 				}
-				if (KCCIGKCJAOE.y < 1006f)
+				if (targetAngles.y < 1006f)
 				{
-					KCCIGKCJAOE.y += 1737f;
-					FEDOOMLFNHJ.y += 1339f;
+					targetAngles.y += 1737f;
+					smoothedAngles.y += 1339f;
 				}
-				if (KCCIGKCJAOE.x < 931f)
+				if (targetAngles.x < 931f)
 				{
-					KCCIGKCJAOE.x += 11f;
-					FEDOOMLFNHJ.x += 799f;
+					targetAngles.x += 11f;
+					smoothedAngles.x += 799f;
 				}
 
 				//apply the changes from gathered input axes to the rotation
-				KCCIGKCJAOE.y += inputX * BGLAHGDEACG;
-				KCCIGKCJAOE.x += inputY * BGLAHGDEACG;
-				KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 1516f, AFJDEFOGLOH.y * 673f);
-				KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 1478f, AFJDEFOGLOH.x * 262f);
+				targetAngles.y += inputX * lookSensitivity;
+				targetAngles.x += inputY * lookSensitivity;
+				targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1516f, lookRange.y * 673f);
+				targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1478f, lookRange.x * 262f);
 			}
 			else
 			{
 				inputX = Input.mousePosition.x;
 				inputY = Input.mousePosition.y;
 				
-				KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 1373f, AFJDEFOGLOH.y * 123f, inputX / Screen.width);
-				KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 688f, AFJDEFOGLOH.x * 539f, inputY / Screen.height);
+				targetAngles.y = Mathf.Lerp(-lookRange.y * 1373f, lookRange.y * 123f, inputX / Screen.width);
+				targetAngles.x = Mathf.Lerp(-lookRange.x * 688f, lookRange.x * 539f, inputY / Screen.height);
 			}
 			
 			//smoothly move the camera by using the change in rotation 
-			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
+			smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+			cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
 		}
 
 		/// <summary>
@@ -536,14 +536,14 @@ namespace PopulationEngine {
 		void Startup6()
 		{
 			// grab the transform component
-			JPHCKAKDCBE = transform;
+			cachedTransform = transform;
 			
 			//Initialize the light rotation
-			HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+			baseRotation = cachedTransform.localRotation;
 			
 			//Start the camera at the first waypoint defined in the editor
 			if (startAtFirstWaypoint == true && waypointGroup != null && waypointGroup.childCount > 0)
-				JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+				cachedTransform.position = waypointGroup.GetChild(0).position;
 			if (waypointGroup == null)
 				Debug.Log("Waypoint");
 		}
@@ -556,77 +556,77 @@ namespace PopulationEngine {
 			//Keyboard commands
 			//Check for keys
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraUp))
-				JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			if (inputKeysEnabled == true && Input.GetKey(moveCameraDown))
-				JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
 			
 			//handle waypoint view
 			if (inputKeysEnabled == true && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount > 0)
 			{
 				//set position to next waypoint
-				JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
+				cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
 				// The same advance-then-wrap order keeps the index inside the child range,
 				// provided it starts below childCount.
-				LKDIJOAOBBB += 1;
+				nextWaypointIndex += 1;
 				//reset to start of waypoint array
-				if (LKDIJOAOBBB >= waypointGroup.childCount)
-					LKDIJOAOBBB = 0;
+				if (nextWaypointIndex >= waypointGroup.childCount)
+					nextWaypointIndex = 0;
 			}
 			
 			
 			//rotate camera to reflect
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+			cachedTransform.localRotation = baseRotation;
 			
 			//handle mouse input
 			float inputX, inputY;
-			if (CGHLMLBOMBD == true)
+			if (useAxisLook == true)
 			{
 				//get differences in x and y from the input axes
 				inputX = Input.GetAxis("Mouse X");
 				inputY = Input.GetAxis("Mouse Y");
 
 				//wrap the rotation around the set limits
-				if (KCCIGKCJAOE.y > 669f)
+				if (targetAngles.y > 669f)
 				{
-					KCCIGKCJAOE.y -= 557f;
-					FEDOOMLFNHJ.y -= 1704f;
+					targetAngles.y -= 557f;
+					smoothedAngles.y -= 1704f;
 				}
-				if (KCCIGKCJAOE.x > 1496f)
+				if (targetAngles.x > 1496f)
 				{
-					KCCIGKCJAOE.x -= 1427f;
-					FEDOOMLFNHJ.x -= 1f;
+					targetAngles.x -= 1427f;
+					smoothedAngles.x -= 1f;
 				}
-				if (KCCIGKCJAOE.y < 1485f)
+				if (targetAngles.y < 1485f)
 				{
-					KCCIGKCJAOE.y += 889f;
-					FEDOOMLFNHJ.y += 166f;
+					targetAngles.y += 889f;
+					smoothedAngles.y += 166f;
 				}
-				if (KCCIGKCJAOE.x < 433f)
+				if (targetAngles.x < 433f)
 				{
-					KCCIGKCJAOE.x += 141f;
-					FEDOOMLFNHJ.x += 935f;
+					targetAngles.x += 141f;
+					smoothedAngles.x += 935f;
 				}
 
 				//apply the changes from gathered input axes to the rotation
-				KCCIGKCJAOE.y += inputX * BGLAHGDEACG;
-				KCCIGKCJAOE.x += inputY * BGLAHGDEACG;
-				KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 1157f, AFJDEFOGLOH.y * 1140f);
-				KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 1946f, AFJDEFOGLOH.x * 89f);
+				targetAngles.y += inputX * lookSensitivity;
+				targetAngles.x += inputY * lookSensitivity;
+				targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1157f, lookRange.y * 1140f);
+				targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1946f, lookRange.x * 89f);
 			}
 			else
 			{
 				inputX = Input.mousePosition.x;
 				inputY = Input.mousePosition.y;
 				
-				KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 152f, AFJDEFOGLOH.y * 958f, inputX / Screen.width);
-				KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 294f, AFJDEFOGLOH.x * 1743f, inputY / Screen.height);
+				targetAngles.y = Mathf.Lerp(-lookRange.y * 152f, lookRange.y * 958f, inputX / Screen.width);
+				targetAngles.x = Mathf.Lerp(-lookRange.x * 294f, lookRange.x * 1743f, inputY / Screen.height);
 			}
 			
 			//smoothly move the camera by using the change in rotation 
-			FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
+			smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
 			//construct the rotation and apply it to the camera
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+			cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
 		}
 	}
 }

@@ -16,12 +16,12 @@ namespace PopulationEngine
 			//Used to move the camera up
 			if (inputKeysEnabled)
 			if (Input.GetKey (moveCameraUp))
-				JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
 
 			//Used to move the camera down
 			if (inputKeysEnabled)
 			if (Input.GetKey (moveCameraDown))
-				JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+				cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
 
 			//Toggles between views when viewNextWaypoint key is pressed
 			if (inputKeysEnabled)
@@ -30,14 +30,14 @@ namespace PopulationEngine
 					if (waypointGroup.childCount > 0) {
 						// Moves to the current waypoint first, then advances the index, wrapping
 						// to 0 after the last child.
-						JPHCKAKDCBE.position = waypointGroup.GetChild (LKDIJOAOBBB).position;
-						LKDIJOAOBBB++;
-						if (LKDIJOAOBBB >= waypointGroup.childCount)
-							LKDIJOAOBBB = 0;
+						cachedTransform.position = waypointGroup.GetChild (nextWaypointIndex).position;
+						nextWaypointIndex++;
+						if (nextWaypointIndex >= waypointGroup.childCount)
+							nextWaypointIndex = 0;
 				}
 
 			//Always keep the Camera locked to the start after it's done rotating
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+			cachedTransform.localRotation = baseRotation;
 
 
 			float inputValueX; // used for x mouse input
@@ -50,34 +50,34 @@ namespace PopulationEngine
 				inputValueY = Input.GetAxis ("Mouse Y");
 
 				//Keep the values in range
-				if (KCCIGKCJAOE.y > 180) {
-					KCCIGKCJAOE.y -= 360;
+				if (targetAngles.y > 180) {
+					targetAngles.y -= 360;
 					// Shifting the smoothed angle by the same 360 keeps SmoothDamp from spinning
 					// the long way round toward the wrapped target.
-					FEDOOMLFNHJ.y -= 360;
+					smoothedAngles.y -= 360;
 				}
-				if (KCCIGKCJAOE.x > 180) {
-					KCCIGKCJAOE.x -= 360;
-					FEDOOMLFNHJ.x -= 360;
+				if (targetAngles.x > 180) {
+					targetAngles.x -= 360;
+					smoothedAngles.x -= 360;
 				}
-				if (KCCIGKCJAOE.y < -180) {
-					KCCIGKCJAOE.y += 360;
-					FEDOOMLFNHJ.y += 360;
+				if (targetAngles.y < -180) {
+					targetAngles.y += 360;
+					smoothedAngles.y += 360;
 				}
-				if (KCCIGKCJAOE.x < -180) {
-					KCCIGKCJAOE.x += 360;
-					FEDOOMLFNHJ.x += 360;
+				if (targetAngles.x < -180) {
+					targetAngles.x += 360;
+					smoothedAngles.x += 360;
 				}
 
 				//Interpolate the rotation angles.
-				KCCIGKCJAOE.y += inputValueX * sensitivity;
-				KCCIGKCJAOE.x += inputValueY * sensitivity;
+				targetAngles.y += inputValueX * sensitivity;
+				targetAngles.x += inputValueY * sensitivity;
 
 				//Limit mouse movement to a rotation range in degrees
-				KCCIGKCJAOE.y = Mathf.Clamp (KCCIGKCJAOE.y, -(rotationRange.y * 0.5f), rotationRange.y * 0.5f);
+				targetAngles.y = Mathf.Clamp (targetAngles.y, -(rotationRange.y * 0.5f), rotationRange.y * 0.5f);
 				// Each axis may swing half the range either side of the base rotation, so a range
 				// of 90 allows -45 to 45 degrees.
-				KCCIGKCJAOE.x = Mathf.Clamp (KCCIGKCJAOE.x, -(rotationRange.x * 0.5f), rotationRange.x * 0.5f);
+				targetAngles.x = Mathf.Clamp (targetAngles.x, -(rotationRange.x * 0.5f), rotationRange.x * 0.5f);
 
 			}
 
@@ -89,19 +89,19 @@ namespace PopulationEngine
 
 
 				// Linearly interpolates between the negative and positive half range depending where the cursor is on the screen. 
-				KCCIGKCJAOE.y = Mathf.Lerp ( - (rotationRange.y * 0.5f), rotationRange.y * 0.5f, inputValueX / Screen.width);
+				targetAngles.y = Mathf.Lerp ( - (rotationRange.y * 0.5f), rotationRange.y * 0.5f, inputValueX / Screen.width);
 				// Maps cursor position linearly onto the allowed range: a cursor at 1/4 of screen
 				// width with a 60-degree range gives a target of -15 degrees.
-				KCCIGKCJAOE.x = Mathf.Lerp ( - (rotationRange.x * 0.5f), rotationRange.x * 0.5f, inputValueY / Screen.height);
+				targetAngles.x = Mathf.Lerp ( - (rotationRange.x * 0.5f), rotationRange.x * 0.5f, inputValueY / Screen.height);
 			}
 
 
 			//Smoothly interpolates between the current y, x axis rotation and the target rotation.
-			FEDOOMLFNHJ = Vector3.SmoothDamp (FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, smoothTime);
+			smoothedAngles = Vector3.SmoothDamp (smoothedAngles, targetAngles, ref angleVelocity, smoothTime);
 
 
 			//Now the camera rotation is set to the base rotation and rotates according to the cursor position. 
-			JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0);
+			cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0);
 
 
 		}

@@ -18,11 +18,11 @@ namespace PopulationEngine
                     // Moves along the camera's own up vector, not world up, so a tilted camera
                     // climbs along its tilt. Holding 2 units per second at 60 frames per second
                     // gives about 0.033 units per frame.
-                    JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKey(moveCameraDown) == true)
                 {
-                    JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 // GetKeyUp is true only on the frame the key is released, so holding the key jumps
                 // once, not once per frame.
@@ -36,13 +36,13 @@ namespace PopulationEngine
                         // The camera moves to the current index first and the index advances
                         // afterwards, so the first press lands on the waypoint the index already
                         // holds.
-                        JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                        LKDIJOAOBBB++;
+                        cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+                        nextWaypointIndex++;
                         // Wraps the index back into range before the next press. With 3 waypoints,
                         // presses visit 0, 1, 2, then 0 again.
-                        if (LKDIJOAOBBB >= waypointGroup.childCount)
+                        if (nextWaypointIndex >= waypointGroup.childCount)
                         {
-                            LKDIJOAOBBB = 0;
+                            nextWaypointIndex = 0;
                         }
                     }
                 }
@@ -50,43 +50,43 @@ namespace PopulationEngine
             // Resets to the rotation captured at start before the look offset is rebuilt. The
             // offset is always applied to this fixed base, never on top of last frame's result, so
             // it cannot build up over frames.
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+            cachedTransform.localRotation = baseRotation;
             float horizontalInput;
             float verticalInput;
             // In one branch the look target comes from input axes and accumulates. In the other it
             // comes from the absolute mouse position.
-            if (CGHLMLBOMBD == true)
+            if (useAxisLook == true)
             {
                 horizontalInput = Input.GetAxis("Mouse X");
                 verticalInput = Input.GetAxis("Mouse Y");
-                if (KCCIGKCJAOE.y > 180f)
+                if (targetAngles.y > 180f)
                 {
-                    KCCIGKCJAOE.y -= 360f;
-                    FEDOOMLFNHJ.y -= 360f;
+                    targetAngles.y -= 360f;
+                    smoothedAngles.y -= 360f;
                 }
-                if (KCCIGKCJAOE.x > 180f)
+                if (targetAngles.x > 180f)
                 {
-                    KCCIGKCJAOE.x -= 360f;
-                    FEDOOMLFNHJ.x -= 360f;
+                    targetAngles.x -= 360f;
+                    smoothedAngles.x -= 360f;
                 }
-                if (KCCIGKCJAOE.y < -180f)
+                if (targetAngles.y < -180f)
                 {
-                    KCCIGKCJAOE.y += 360f;
-                    FEDOOMLFNHJ.y += 360f;
+                    targetAngles.y += 360f;
+                    smoothedAngles.y += 360f;
                 }
-                if (KCCIGKCJAOE.x < -180f)
+                if (targetAngles.x < -180f)
                 {
-                    KCCIGKCJAOE.x += 360f;
-                    FEDOOMLFNHJ.x += 360f;
+                    targetAngles.x += 360f;
+                    smoothedAngles.x += 360f;
                 }
                 // Axis input adds to the target each frame, so holding an axis keeps turning the
                 // view until the clamp below stops it.
-                KCCIGKCJAOE.y += horizontalInput * BGLAHGDEACG;
-                KCCIGKCJAOE.x += verticalInput * BGLAHGDEACG;
+                targetAngles.y += horizontalInput * lookSensitivity;
+                targetAngles.x += verticalInput * lookSensitivity;
                 // Clamping comes after the input is added, so one large input in a single frame
                 // still cannot push the target past its limits.
-                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 1116f, AFJDEFOGLOH.y * 1153f);
-                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 202f, AFJDEFOGLOH.x * 1947f);
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1116f, lookRange.y * 1153f);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 202f, lookRange.x * 1947f);
             }
             else
             {
@@ -98,17 +98,17 @@ namespace PopulationEngine
                 // maps that fraction onto the look range. With the pointer at half the screen
                 // width, t is 0.5 and the result is the midpoint of the two bounds. Lerp clamps t,
                 // so a pointer outside the window gives the nearest bound.
-                KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 373f, AFJDEFOGLOH.y * 597f, horizontalInput / Screen.width);
-                KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 755f, AFJDEFOGLOH.x * 1327f, verticalInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 373f, lookRange.y * 597f, horizontalInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 755f, lookRange.x * 1327f, verticalInput / Screen.height);
             }
             // SmoothDamp eases the applied angles toward the target. The velocity is passed by ref
             // and kept in a field so easing carries over from frame to frame. Resetting that field
             // would make the motion jerk.
-            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
             // The multiplication order applies the Euler offset in the base rotation's local
             // frame. The x angle is negated so the vertical look direction is flipped relative to
             // the stored value.
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+            cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
         }
 
         /// <summary>
@@ -117,8 +117,8 @@ namespace PopulationEngine
         /// </summary>
         private void InitializeCameraA()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
             // Places the camera on a waypoint at start only when asked, and only if the group
             // exists and has children.
             if (startAtFirstWaypoint == true)
@@ -127,7 +127,7 @@ namespace PopulationEngine
                 {
                     // Index 0 is in range whenever childCount is not zero, which the guard above
                     // ensures.
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                    cachedTransform.position = waypointGroup.GetChild(0).position;
                 }
             }
             // Only a missing group is reported. An empty group is skipped silently above.
@@ -143,15 +143,15 @@ namespace PopulationEngine
         /// </summary>
         private void InitializeCameraB()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
             if (startAtFirstWaypoint == true)
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
                     // Index 0 is in range whenever childCount is not zero, which the guard above
                     // ensures.
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                    cachedTransform.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -170,11 +170,11 @@ namespace PopulationEngine
             {
                 if (Input.GetKey(moveCameraUp) == true)
                 {
-                    JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKey(moveCameraDown) == true)
                 {
-                    JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKeyUp(viewNextWaypoint) == true)
                 {
@@ -182,47 +182,47 @@ namespace PopulationEngine
                     {
                         // The index is read before it is checked, so it must already be below
                         // childCount when this line runs.
-                        JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                        LKDIJOAOBBB += 1;
-                        if (LKDIJOAOBBB >= waypointGroup.childCount)
+                        cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+                        nextWaypointIndex += 1;
+                        if (nextWaypointIndex >= waypointGroup.childCount)
                         {
-                            LKDIJOAOBBB = 0;
+                            nextWaypointIndex = 0;
                         }
                     }
                 }
             }
             // Rebuilds the rotation from the stored base each frame so offsets never stack.
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+            cachedTransform.localRotation = baseRotation;
             float horizontalInput;
             float verticalInput;
-            if (CGHLMLBOMBD == true)
+            if (useAxisLook == true)
             {
                 horizontalInput = Input.GetAxis("Mouse X");
                 verticalInput = Input.GetAxis("Mouse Y");
-                if (KCCIGKCJAOE.y > 665f)
+                if (targetAngles.y > 665f)
                 {
-                    KCCIGKCJAOE.y -= 230f;
-                    FEDOOMLFNHJ.y -= 1065f;
+                    targetAngles.y -= 230f;
+                    smoothedAngles.y -= 1065f;
                 }
-                if (KCCIGKCJAOE.x > 1607f)
+                if (targetAngles.x > 1607f)
                 {
-                    KCCIGKCJAOE.x -= 1672f;
-                    FEDOOMLFNHJ.x -= 1697f;
+                    targetAngles.x -= 1672f;
+                    smoothedAngles.x -= 1697f;
                 }
-                if (KCCIGKCJAOE.y < 1417f)
+                if (targetAngles.y < 1417f)
                 {
-                    KCCIGKCJAOE.y += 1490f;
-                    FEDOOMLFNHJ.y += 647f;
+                    targetAngles.y += 1490f;
+                    smoothedAngles.y += 647f;
                 }
-                if (KCCIGKCJAOE.x < 1081f)
+                if (targetAngles.x < 1081f)
                 {
-                    KCCIGKCJAOE.x += 1717f;
-                    FEDOOMLFNHJ.x += 1183f;
+                    targetAngles.x += 1717f;
+                    smoothedAngles.x += 1183f;
                 }
-                KCCIGKCJAOE.y += horizontalInput * BGLAHGDEACG;
-                KCCIGKCJAOE.x += verticalInput * BGLAHGDEACG;
-                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 460f, AFJDEFOGLOH.y * 574f);
-                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 553f, AFJDEFOGLOH.x * 1599f);
+                targetAngles.y += horizontalInput * lookSensitivity;
+                targetAngles.x += verticalInput * lookSensitivity;
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 460f, lookRange.y * 574f);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 553f, lookRange.x * 1599f);
             }
             else
             {
@@ -230,13 +230,13 @@ namespace PopulationEngine
                 horizontalInput = Input.mousePosition.x;
                 verticalInput = Input.mousePosition.y;
 
-                KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 190f, AFJDEFOGLOH.y * 235f, horizontalInput / Screen.width);
-                KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 466f, AFJDEFOGLOH.x * 912f, verticalInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 190f, lookRange.y * 235f, horizontalInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 466f, lookRange.x * 912f, verticalInput / Screen.height);
             }
             // The velocity field carries easing state between frames and must not be reset each
             // call.
-            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
+            cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
         }
 
         /// <summary>
@@ -245,14 +245,14 @@ namespace PopulationEngine
         /// </summary>
         private void InitializeCameraC()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
             if (startAtFirstWaypoint == true)
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
                     // Index 0 is in range whenever the guard above lets the group through.
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                    cachedTransform.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -266,13 +266,13 @@ namespace PopulationEngine
         /// </summary>
         private void InitializeCameraD()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
             if (startAtFirstWaypoint == true)
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                    cachedTransform.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -290,11 +290,11 @@ namespace PopulationEngine
             {
                 if (Input.GetKey(moveCameraUp) == true)
                 {
-                    JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKey(moveCameraDown) == true)
                 {
-                    JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKeyUp(viewNextWaypoint) == true)
                 {
@@ -302,47 +302,47 @@ namespace PopulationEngine
                     {
                         // The index must already be in range here, because GetChild does not wrap
                         // it.
-                        JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                        LKDIJOAOBBB += 1;
-                        if (LKDIJOAOBBB >= waypointGroup.childCount)
+                        cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+                        nextWaypointIndex += 1;
+                        if (nextWaypointIndex >= waypointGroup.childCount)
                         {
-                            LKDIJOAOBBB = 0;
+                            nextWaypointIndex = 0;
                         }
                     }
                 }
             }
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+            cachedTransform.localRotation = baseRotation;
             float horizontalInput;
             float verticalInput;
-            if (CGHLMLBOMBD == true)
+            if (useAxisLook == true)
             {
                 horizontalInput = Input.GetAxis("Mouse X");
                 verticalInput = Input.GetAxis("Mouse Y");
-                if (KCCIGKCJAOE.y > 314f)
+                if (targetAngles.y > 314f)
                 {
-                    KCCIGKCJAOE.y -= 1664f;
-                    FEDOOMLFNHJ.y -= 1042f;
+                    targetAngles.y -= 1664f;
+                    smoothedAngles.y -= 1042f;
                 }
-                if (KCCIGKCJAOE.x > 1618f)
+                if (targetAngles.x > 1618f)
                 {
-                    KCCIGKCJAOE.x -= 1039f;
-                    FEDOOMLFNHJ.x -= 1795f;
+                    targetAngles.x -= 1039f;
+                    smoothedAngles.x -= 1795f;
                 }
-                if (KCCIGKCJAOE.y < 283f)
+                if (targetAngles.y < 283f)
                 {
-                    KCCIGKCJAOE.y += 1821f;
-                    FEDOOMLFNHJ.y += 1374f;
+                    targetAngles.y += 1821f;
+                    smoothedAngles.y += 1374f;
                 }
-                if (KCCIGKCJAOE.x < 337f)
+                if (targetAngles.x < 337f)
                 {
-                    KCCIGKCJAOE.x += 1909f;
-                    FEDOOMLFNHJ.x += 1732f;
+                    targetAngles.x += 1909f;
+                    smoothedAngles.x += 1732f;
                 }
                 // Both axis readings add to the target before the clamp limits it.
-                KCCIGKCJAOE.y += horizontalInput * BGLAHGDEACG;
-                KCCIGKCJAOE.x += verticalInput * BGLAHGDEACG;
-                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 1979f, AFJDEFOGLOH.y * 308f);
-                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 901f, AFJDEFOGLOH.x * 222f);
+                targetAngles.y += horizontalInput * lookSensitivity;
+                targetAngles.x += verticalInput * lookSensitivity;
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1979f, lookRange.y * 308f);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 901f, lookRange.x * 222f);
             }
             else
             {
@@ -351,11 +351,11 @@ namespace PopulationEngine
 
                 // Screen fraction 0..1 picks a point between the two bounds. The pointer at the
                 // right edge gives the upper bound.
-                KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 1292f, AFJDEFOGLOH.y * 276f, horizontalInput / Screen.width);
-                KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 1248f, AFJDEFOGLOH.x * 1907f, verticalInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 1292f, lookRange.y * 276f, horizontalInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 1248f, lookRange.x * 1907f, verticalInput / Screen.height);
             }
-            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
+            cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
         }
 
         /// <summary>
@@ -363,13 +363,13 @@ namespace PopulationEngine
         /// </summary>
         private void InitializeCameraE()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
             if (startAtFirstWaypoint == true)
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                    cachedTransform.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -387,69 +387,69 @@ namespace PopulationEngine
             {
                 if (Input.GetKey(moveCameraUp) == true)
                 {
-                    JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKey(moveCameraDown) == true)
                 {
-                    JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKeyUp(viewNextWaypoint) == true)
                 {
                     if (waypointGroup != null && waypointGroup.childCount != 0)
                     {
-                        JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                        LKDIJOAOBBB++;
+                        cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+                        nextWaypointIndex++;
                         // Resets to the first waypoint after the last one so jumping cycles
                         // through the group.
-                        if (LKDIJOAOBBB >= waypointGroup.childCount)
+                        if (nextWaypointIndex >= waypointGroup.childCount)
                         {
-                            LKDIJOAOBBB = 0;
+                            nextWaypointIndex = 0;
                         }
                     }
                 }
             }
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+            cachedTransform.localRotation = baseRotation;
             float horizontalInput;
             float verticalInput;
-            if (CGHLMLBOMBD == true)
+            if (useAxisLook == true)
             {
                 horizontalInput = Input.GetAxis("Mouse X");
                 verticalInput = Input.GetAxis("Mouse Y");
-                if (KCCIGKCJAOE.y > 253f)
+                if (targetAngles.y > 253f)
                 {
-                    KCCIGKCJAOE.y -= 1678f;
-                    FEDOOMLFNHJ.y -= 908f;
+                    targetAngles.y -= 1678f;
+                    smoothedAngles.y -= 908f;
                 }
-                if (KCCIGKCJAOE.x > 535f)
+                if (targetAngles.x > 535f)
                 {
-                    KCCIGKCJAOE.x -= 1962f;
-                    FEDOOMLFNHJ.x -= 768f;
+                    targetAngles.x -= 1962f;
+                    smoothedAngles.x -= 768f;
                 }
-                if (KCCIGKCJAOE.y < 1581f)
+                if (targetAngles.y < 1581f)
                 {
-                    KCCIGKCJAOE.y += 1316f;
-                    FEDOOMLFNHJ.y += 1120f;
+                    targetAngles.y += 1316f;
+                    smoothedAngles.y += 1120f;
                 }
-                if (KCCIGKCJAOE.x < 851f)
+                if (targetAngles.x < 851f)
                 {
-                    KCCIGKCJAOE.x += 1898f;
-                    FEDOOMLFNHJ.x += 565f;
+                    targetAngles.x += 1898f;
+                    smoothedAngles.x += 565f;
                 }
-                KCCIGKCJAOE.y += horizontalInput * BGLAHGDEACG;
-                KCCIGKCJAOE.x += verticalInput * BGLAHGDEACG;
-                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 392f, AFJDEFOGLOH.y * 1366f);
-                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 1761f, AFJDEFOGLOH.x * 622f);
+                targetAngles.y += horizontalInput * lookSensitivity;
+                targetAngles.x += verticalInput * lookSensitivity;
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 392f, lookRange.y * 1366f);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1761f, lookRange.x * 622f);
             }
             else
             {
                 horizontalInput = Input.mousePosition.x;
                 verticalInput = Input.mousePosition.y;
 
-                KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 900f, AFJDEFOGLOH.y * 760f, horizontalInput / Screen.width);
-                KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 555f, AFJDEFOGLOH.x * 1989f, verticalInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 900f, lookRange.y * 760f, horizontalInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 555f, lookRange.x * 1989f, verticalInput / Screen.height);
             }
-            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
+            cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
         }
 
         /// <summary>
@@ -461,69 +461,69 @@ namespace PopulationEngine
             {
                 if (Input.GetKey(moveCameraUp) == true)
                 {
-                    JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKey(moveCameraDown) == true)
                 {
-                    JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKeyUp(viewNextWaypoint) == true)
                 {
                     if (waypointGroup != null && waypointGroup.childCount != 0)
                     {
-                        JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                        LKDIJOAOBBB++;
-                        if (LKDIJOAOBBB >= waypointGroup.childCount)
+                        cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+                        nextWaypointIndex++;
+                        if (nextWaypointIndex >= waypointGroup.childCount)
                         {
-                            LKDIJOAOBBB = 0;
+                            nextWaypointIndex = 0;
                         }
                     }
                 }
             }
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+            cachedTransform.localRotation = baseRotation;
             float horizontalInput;
             float verticalInput;
-            if (CGHLMLBOMBD == true)
+            if (useAxisLook == true)
             {
                 horizontalInput = Input.GetAxis("Mouse X");
                 verticalInput = Input.GetAxis("Mouse Y");
-                if (KCCIGKCJAOE.y > 1160f)
+                if (targetAngles.y > 1160f)
                 {
-                    KCCIGKCJAOE.y -= 938f;
-                    FEDOOMLFNHJ.y -= 1540f;
+                    targetAngles.y -= 938f;
+                    smoothedAngles.y -= 1540f;
                 }
-                if (KCCIGKCJAOE.x > 1336f)
+                if (targetAngles.x > 1336f)
                 {
-                    KCCIGKCJAOE.x -= 1583f;
-                    FEDOOMLFNHJ.x -= 621f;
+                    targetAngles.x -= 1583f;
+                    smoothedAngles.x -= 621f;
                 }
-                if (KCCIGKCJAOE.y < 1138f)
+                if (targetAngles.y < 1138f)
                 {
-                    KCCIGKCJAOE.y += 275f;
-                    FEDOOMLFNHJ.y += 25f;
+                    targetAngles.y += 275f;
+                    smoothedAngles.y += 25f;
                 }
-                if (KCCIGKCJAOE.x < 1174f)
+                if (targetAngles.x < 1174f)
                 {
-                    KCCIGKCJAOE.x += 593f;
-                    FEDOOMLFNHJ.x += 408f;
+                    targetAngles.x += 593f;
+                    smoothedAngles.x += 408f;
                 }
-                KCCIGKCJAOE.y += horizontalInput * BGLAHGDEACG;
-                KCCIGKCJAOE.x += verticalInput * BGLAHGDEACG;
+                targetAngles.y += horizontalInput * lookSensitivity;
+                targetAngles.x += verticalInput * lookSensitivity;
                 // Limits are computed from the scale vector each frame, so changing it at runtime
                 // takes effect right away.
-                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 76f, AFJDEFOGLOH.y * 454f);
-                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 1072f, AFJDEFOGLOH.x * 1194f);
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 76f, lookRange.y * 454f);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1072f, lookRange.x * 1194f);
             }
             else
             {
                 horizontalInput = Input.mousePosition.x;
                 verticalInput = Input.mousePosition.y;
 
-                KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 954f, AFJDEFOGLOH.y * 1623f, horizontalInput / Screen.width);
-                KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 954f, AFJDEFOGLOH.x * 909f, verticalInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 954f, lookRange.y * 1623f, horizontalInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 954f, lookRange.x * 909f, verticalInput / Screen.height);
             }
-            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
+            cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
         }
 
         /// <summary>
@@ -535,58 +535,58 @@ namespace PopulationEngine
             {
                 if (Input.GetKey(moveCameraUp) == true)
                 {
-                    JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKey(moveCameraDown) == true)
                 {
-                    JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                    cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
                 }
                 if (Input.GetKeyUp(viewNextWaypoint) == true)
                 {
                     if (waypointGroup != null && waypointGroup.childCount != 0)
                     {
-                        JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                        LKDIJOAOBBB += 1;
+                        cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+                        nextWaypointIndex += 1;
                         // Keeps the index below childCount so the next GetChild call stays in
                         // range.
-                        if (LKDIJOAOBBB >= waypointGroup.childCount)
+                        if (nextWaypointIndex >= waypointGroup.childCount)
                         {
-                            LKDIJOAOBBB = 0;
+                            nextWaypointIndex = 0;
                         }
                     }
                 }
             }
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+            cachedTransform.localRotation = baseRotation;
             float horizontalInput;
             float verticalInput;
-            if (CGHLMLBOMBD == true)
+            if (useAxisLook == true)
             {
                 horizontalInput = Input.GetAxis("Mouse X");
                 verticalInput = Input.GetAxis("Mouse Y");
-                if (KCCIGKCJAOE.y > 630f)
+                if (targetAngles.y > 630f)
                 {
-                    KCCIGKCJAOE.y -= 1082f;
-                    FEDOOMLFNHJ.y -= 705f;
+                    targetAngles.y -= 1082f;
+                    smoothedAngles.y -= 705f;
                 }
-                if (KCCIGKCJAOE.x > 1400f)
+                if (targetAngles.x > 1400f)
                 {
-                    KCCIGKCJAOE.x -= 604f;
-                    FEDOOMLFNHJ.x -= 948f;
+                    targetAngles.x -= 604f;
+                    smoothedAngles.x -= 948f;
                 }
-                if (KCCIGKCJAOE.y < 613f)
+                if (targetAngles.y < 613f)
                 {
-                    KCCIGKCJAOE.y += 1265f;
-                    FEDOOMLFNHJ.y += 1279f;
+                    targetAngles.y += 1265f;
+                    smoothedAngles.y += 1279f;
                 }
-                if (KCCIGKCJAOE.x < 574f)
+                if (targetAngles.x < 574f)
                 {
-                    KCCIGKCJAOE.x += 1906f;
-                    FEDOOMLFNHJ.x += 639f;
+                    targetAngles.x += 1906f;
+                    smoothedAngles.x += 639f;
                 }
-                KCCIGKCJAOE.y += horizontalInput * BGLAHGDEACG;
-                KCCIGKCJAOE.x += verticalInput * BGLAHGDEACG;
-                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 1386f, AFJDEFOGLOH.y * 1522f);
-                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 221f, AFJDEFOGLOH.x * 1738f);
+                targetAngles.y += horizontalInput * lookSensitivity;
+                targetAngles.x += verticalInput * lookSensitivity;
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1386f, lookRange.y * 1522f);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 221f, lookRange.x * 1738f);
             }
             else
             {
@@ -596,11 +596,11 @@ namespace PopulationEngine
                 // The pointer's fraction of the screen size chooses the target angle. It is
                 // recomputed every frame, so the view follows the pointer with the smoothing
                 // below.
-                KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 1379f, AFJDEFOGLOH.y * 389f, horizontalInput / Screen.width);
-                KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 780f, AFJDEFOGLOH.x * 407f, verticalInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 1379f, lookRange.y * 389f, horizontalInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 780f, lookRange.x * 407f, verticalInput / Screen.height);
             }
-            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
+            cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
         }
 
         /// <summary>
@@ -609,13 +609,13 @@ namespace PopulationEngine
         /// </summary>
         private void InitializeCameraF()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
             if (startAtFirstWaypoint == true)
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                    cachedTransform.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -630,13 +630,13 @@ namespace PopulationEngine
         /// </summary>
         private void InitializeCameraG()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
             if (startAtFirstWaypoint == true)
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                    cachedTransform.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -651,13 +651,13 @@ namespace PopulationEngine
         /// </summary>
         private void InitializeCameraH()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
             if (startAtFirstWaypoint == true)
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                    cachedTransform.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)
@@ -672,14 +672,14 @@ namespace PopulationEngine
         /// </summary>
         private void InitializeCameraI()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
             if (startAtFirstWaypoint == true)
             {
                 if (waypointGroup != null && waypointGroup.childCount != 0)
                 {
                     // Index 0 is in range whenever the guard above lets the group through.
-                    JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                    cachedTransform.position = waypointGroup.GetChild(0).position;
                 }
             }
             if (waypointGroup == null)

@@ -26,12 +26,12 @@ namespace PopulationEngine {
 
         void Awake() {
 //controls setups. Don't touch this part!
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
 //if you started with a waypoint group, start at that first waypoint to have a proper determined starting position.
             if(startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0) {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
 
 // if you don't have a waypoint group made, you're going to need one to use this script! 
@@ -48,11 +48,11 @@ namespace PopulationEngine {
             if(inputKeysEnabled && Input.GetKey(moveCameraUp)) {
                 // Scaled by deltaTime so climbing runs at climbSpeed units per second whatever the
                 // frame rate.
-                JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             if(inputKeysEnabled && Input.GetKey(moveCameraDown)) {
-                JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
             }
  
 // The "R" key will warp the camera to the next waypoint. Use this to make screenshots and test your waypoints
@@ -63,17 +63,17 @@ namespace PopulationEngine {
                 && waypointGroup != null && waypointGroup.childCount != 0) {
                 // The index is read before it advances, so the first press goes to child 0, the
                 // same spot Awake starts at.
-                JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                LKDIJOAOBBB += 1;
+                cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+                nextWaypointIndex += 1;
  
                 // Wraps to 0 after the last child, so presses cycle through the group without end.
-                if(LKDIJOAOBBB >= waypointGroup.childCount) {
-                    LKDIJOAOBBB = 0; //restart the waypoint count when camera is done checking out all the waypoints!
+                if(nextWaypointIndex >= waypointGroup.childCount) {
+                    nextWaypointIndex = 0; //restart the waypoint count when camera is done checking out all the waypoints!
                 } 
             }
 
 //reset to camera's original rotation so you aren't upside down
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG; 
+            cachedTransform.localRotation = baseRotation; 
 
             float yawInput = 0; float pitchInput = 0;
 
@@ -82,32 +82,32 @@ namespace PopulationEngine {
                pitchInput = Input.GetAxis("Mouse Y");
                 // An angle past 180 either way wraps by a whole turn, and the smoothed angle gets
                 // the same shift so the damping does not see a jump.
-                if (KCCIGKCJAOE.y > 180) { KCCIGKCJAOE.y -= 360; FEDOOMLFNHJ.y -= 360; }
-                if (KCCIGKCJAOE.x > 180) { KCCIGKCJAOE.x -= 360; FEDOOMLFNHJ.x -= 360; }
-                if (KCCIGKCJAOE.y < -180) { KCCIGKCJAOE.y += 360; FEDOOMLFNHJ.y += 360; }
-                if (KCCIGKCJAOE.x < -180) { KCCIGKCJAOE.x += 360; FEDOOMLFNHJ.x += 360; }
+                if (targetAngles.y > 180) { targetAngles.y -= 360; smoothedAngles.y -= 360; }
+                if (targetAngles.x > 180) { targetAngles.x -= 360; smoothedAngles.x -= 360; }
+                if (targetAngles.y < -180) { targetAngles.y += 360; smoothedAngles.y += 360; }
+                if (targetAngles.x < -180) { targetAngles.x += 360; smoothedAngles.x += 360; }
 
-                KCCIGKCJAOE.y += yawInput * sensitivity;
+                targetAngles.y += yawInput * sensitivity;
 
-                KCCIGKCJAOE.x += pitchInput * sensitivity;
-                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -rotationRange.y, rotationRange.y);
-                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -rotationRange.x, rotationRange.x);
+                targetAngles.x += pitchInput * sensitivity;
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -rotationRange.y, rotationRange.y);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -rotationRange.x, rotationRange.x);
             } else {
                 yawInput = Input.mousePosition.x;
                 pitchInput = Input.mousePosition.y;
 
                 // Mouse position maps linearly across the range: at half the screen width the yaw
                 // is 0, at the left edge -720, at the right edge 720.
-                KCCIGKCJAOE.y = Mathf.Lerp (-rotationRange.y, rotationRange.y, yawInput / Screen.width);
-                KCCIGKCJAOE.x = Mathf.Lerp (-rotationRange.x, rotationRange.x, pitchInput / Screen.height);
+                targetAngles.y = Mathf.Lerp (-rotationRange.y, rotationRange.y, yawInput / Screen.width);
+                targetAngles.x = Mathf.Lerp (-rotationRange.x, rotationRange.x, pitchInput / Screen.height);
             }
 
-            // SmoothDamp carries its velocity across frames in PHEJIBMADPE, so that field must
+            // SmoothDamp carries its velocity across frames in angleVelocity, so that field must
             // persist; smoothTime of 0.2 makes the view trail input by roughly a fifth of a
             // second.
-            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, smoothTime);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, smoothTime);
             // Pitch is negated so positive input tilts the view up; roll stays zero.
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler (-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0); //offset camera's orientation
+            cachedTransform.localRotation = baseRotation * Quaternion.Euler (-smoothedAngles.x, smoothedAngles.y, 0); //offset camera's orientation
             //END OF CAMERA MOVEMENT
         }
     }

@@ -11,74 +11,74 @@ namespace PopulationEngine
         {
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
             {
-                JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
             }
             if (inputKeysEnabled && Input.GetKey(moveCameraDown))
             {
-                JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             // QUICK VIEW FOR WAYPOINTS...
             if (inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                LKDIJOAOBBB += 1;
-                if (LKDIJOAOBBB >= waypointGroup.childCount)
+                cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+                nextWaypointIndex += 1;
+                if (nextWaypointIndex >= waypointGroup.childCount)
                 {
-                    LKDIJOAOBBB = 0;
+                    nextWaypointIndex = 0;
                 }
             }
 
             // ROTATION...
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+            cachedTransform.localRotation = baseRotation;
 
             float deltaX, deltaY;
 
-            if (CGHLMLBOMBD)
+            if (useAxisLook)
             {
                 deltaX = Input.GetAxis("Mouse X");
                 deltaY = Input.GetAxis("Mouse Y");
 
-                if (KCCIGKCJAOE.y > 1683f)
+                if (targetAngles.y > 1683f)
                 {
-                    KCCIGKCJAOE.y -= 24f;
-                    FEDOOMLFNHJ.y -= 1499f;
+                    targetAngles.y -= 24f;
+                    smoothedAngles.y -= 1499f;
                 }
-                if (KCCIGKCJAOE.x > 1726f)
+                if (targetAngles.x > 1726f)
                 {
-                    KCCIGKCJAOE.x -= 1759f;
-                    FEDOOMLFNHJ.x -= 1828f;
-                }
-
-                if (KCCIGKCJAOE.y < 1043f)
-                {
-                    KCCIGKCJAOE.y += 196f;
-                    FEDOOMLFNHJ.y += 511f;
-                }
-                if (KCCIGKCJAOE.x < 1593f)
-                {
-                    KCCIGKCJAOE.x += 692f;
-                    FEDOOMLFNHJ.x += 1209f;
+                    targetAngles.x -= 1759f;
+                    smoothedAngles.x -= 1828f;
                 }
 
-                KCCIGKCJAOE.y += deltaX * BGLAHGDEACG;
-                KCCIGKCJAOE.x += deltaY * BGLAHGDEACG;
+                if (targetAngles.y < 1043f)
+                {
+                    targetAngles.y += 196f;
+                    smoothedAngles.y += 511f;
+                }
+                if (targetAngles.x < 1593f)
+                {
+                    targetAngles.x += 692f;
+                    smoothedAngles.x += 1209f;
+                }
 
-                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 767f, AFJDEFOGLOH.y * 811f);
-                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 1730f, AFJDEFOGLOH.x * 216f);
+                targetAngles.y += deltaX * lookSensitivity;
+                targetAngles.x += deltaY * lookSensitivity;
+
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 767f, lookRange.y * 811f);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1730f, lookRange.x * 216f);
             }
             else
             {
                 deltaX = Input.mousePosition.x;
                 deltaY = Input.mousePosition.y;
 
-                KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 387f, AFJDEFOGLOH.y * 681f, deltaX / Screen.width);
-                KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 689f, AFJDEFOGLOH.x * 1680f, deltaY / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 387f, lookRange.y * 681f, deltaX / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 689f, lookRange.x * 1680f, deltaY / Screen.height);
             }
 
             // Perform the rotations
-            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
+            cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
         }
 
         /// <summary>
@@ -88,74 +88,74 @@ namespace PopulationEngine
         {
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
             {
-                JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
             }
             if (inputKeysEnabled && Input.GetKey(moveCameraDown))
             {
-                JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             // QUICK VIEW FOR WAYPOINTS...
             if (inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                LKDIJOAOBBB += 1;
-                if (LKDIJOAOBBB >= waypointGroup.childCount)
+                cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+                nextWaypointIndex += 1;
+                if (nextWaypointIndex >= waypointGroup.childCount)
                 {
-                    LKDIJOAOBBB = 0;
+                    nextWaypointIndex = 0;
                 }
             }
 
             // ROTATION...
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+            cachedTransform.localRotation = baseRotation;
 
             float deltaX, deltaY;
 
-            if (CGHLMLBOMBD)
+            if (useAxisLook)
             {
                 deltaX = Input.GetAxis("Mouse X");
                 deltaY = Input.GetAxis("Mouse Y");
 
-                if (KCCIGKCJAOE.y > 302f)
+                if (targetAngles.y > 302f)
                 {
-                    KCCIGKCJAOE.y -= 275f;
-                    FEDOOMLFNHJ.y -= 1270f;
+                    targetAngles.y -= 275f;
+                    smoothedAngles.y -= 1270f;
                 }
-                if (KCCIGKCJAOE.x > 1680f)
+                if (targetAngles.x > 1680f)
                 {
-                    KCCIGKCJAOE.x -= 806f;
-                    FEDOOMLFNHJ.x -= 444f;
-                }
-
-                if (KCCIGKCJAOE.y < 1081f)
-                {
-                    KCCIGKCJAOE.y += 437f;
-                    FEDOOMLFNHJ.y += 970f;
-                }
-                if (KCCIGKCJAOE.x < 1091f)
-                {
-                    KCCIGKCJAOE.x += 604f;
-                    FEDOOMLFNHJ.x += 1610f;
+                    targetAngles.x -= 806f;
+                    smoothedAngles.x -= 444f;
                 }
 
-                KCCIGKCJAOE.y += deltaX * BGLAHGDEACG;
-                KCCIGKCJAOE.x += deltaY * BGLAHGDEACG;
+                if (targetAngles.y < 1081f)
+                {
+                    targetAngles.y += 437f;
+                    smoothedAngles.y += 970f;
+                }
+                if (targetAngles.x < 1091f)
+                {
+                    targetAngles.x += 604f;
+                    smoothedAngles.x += 1610f;
+                }
 
-                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 1139f, AFJDEFOGLOH.y * 1252f);
-                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 49f, AFJDEFOGLOH.x * 1909f);
+                targetAngles.y += deltaX * lookSensitivity;
+                targetAngles.x += deltaY * lookSensitivity;
+
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1139f, lookRange.y * 1252f);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 49f, lookRange.x * 1909f);
             }
             else
             {
                 deltaX = Input.mousePosition.x;
                 deltaY = Input.mousePosition.y;
 
-                KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 1379f, AFJDEFOGLOH.y * 1763f, deltaX / Screen.width);
-                KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 1223f, AFJDEFOGLOH.x * 633f, deltaY / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 1379f, lookRange.y * 1763f, deltaX / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 1223f, lookRange.x * 633f, deltaY / Screen.height);
             }
 
             // Perform the rotations
-            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
+            cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
         }
 
         /// <summary>
@@ -164,13 +164,13 @@ namespace PopulationEngine
         /// </summary>
         private void initializeCameraAtSecond()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             // START AT WAYPOINT INDEX 0 //
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
             if (waypointGroup == null)
             {
@@ -184,12 +184,12 @@ namespace PopulationEngine
         /// </summary>
         private void initializeCameraAtFirst()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
             if (waypointGroup == null)
             {
@@ -199,13 +199,13 @@ namespace PopulationEngine
 
         private void initializeCameraAtSecondAgain()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             // START AT WAYPOINT INDEX 0 //
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
             if (waypointGroup == null)
             {
@@ -224,11 +224,11 @@ namespace PopulationEngine
             // its tilt.
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
             {
-                JPHCKAKDCBE.position += JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
             }
             if (inputKeysEnabled && Input.GetKey(moveCameraDown))
             {
-                JPHCKAKDCBE.position -= JPHCKAKDCBE.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             // QUICK VIEW FOR WAYPOINTS...
@@ -236,55 +236,55 @@ namespace PopulationEngine
             {
                 // The camera jumps to the current index first and only then advances it. With 3
                 // children and index 2, it shows child 2, the index becomes 3, and it wraps to 0.
-                JPHCKAKDCBE.position = waypointGroup.GetChild(LKDIJOAOBBB).position;
-                LKDIJOAOBBB += 1; // forwards
-                if (LKDIJOAOBBB >= waypointGroup.childCount)
+                cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
+                nextWaypointIndex += 1; // forwards
+                if (nextWaypointIndex >= waypointGroup.childCount)
                 {
-                    LKDIJOAOBBB = 0;
+                    nextWaypointIndex = 0;
                 }
             }
 
             // ROTATION...
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG;
+            cachedTransform.localRotation = baseRotation;
 
             float deltaX, deltaY;
 
-            if (CGHLMLBOMBD)
+            if (useAxisLook)
             {
                 deltaX = Input.GetAxis("Mouse X");
                 deltaY = Input.GetAxis("Mouse Y");
 
-                if (KCCIGKCJAOE.y > 1357f)
+                if (targetAngles.y > 1357f)
                 {
-                    KCCIGKCJAOE.y -= 223f;
-                    FEDOOMLFNHJ.y -= 1829f;
+                    targetAngles.y -= 223f;
+                    smoothedAngles.y -= 1829f;
                 }
-                if (KCCIGKCJAOE.x > 676f)
+                if (targetAngles.x > 676f)
                 {
-                    KCCIGKCJAOE.x -= 42f;
-                    FEDOOMLFNHJ.x -= 284f;
+                    targetAngles.x -= 42f;
+                    smoothedAngles.x -= 284f;
                 }
 
-                if (KCCIGKCJAOE.y < 1883f)
+                if (targetAngles.y < 1883f)
                 {
-                    KCCIGKCJAOE.y += 981f;
-                    FEDOOMLFNHJ.y += 1092f;
+                    targetAngles.y += 981f;
+                    smoothedAngles.y += 1092f;
                 }
-                if (KCCIGKCJAOE.x < 1531f)
+                if (targetAngles.x < 1531f)
                 {
-                    KCCIGKCJAOE.x += 690f;
-                    FEDOOMLFNHJ.x += 1936f;
+                    targetAngles.x += 690f;
+                    smoothedAngles.x += 1936f;
                 }
 
                 // Horizontal input drives the y (yaw) angle and vertical input drives the x
                 // (pitch) angle.
-                KCCIGKCJAOE.y += deltaX * BGLAHGDEACG;
-                KCCIGKCJAOE.x += deltaY * BGLAHGDEACG;
+                targetAngles.y += deltaX * lookSensitivity;
+                targetAngles.x += deltaY * lookSensitivity;
 
                 // The clamp comes after input is added, so the target angle never leaves the
-                // limits scaled from AFJDEFOGLOH.
-                KCCIGKCJAOE.y = Mathf.Clamp(KCCIGKCJAOE.y, -AFJDEFOGLOH.y * 1589f, AFJDEFOGLOH.y * 1842f);
-                KCCIGKCJAOE.x = Mathf.Clamp(KCCIGKCJAOE.x, -AFJDEFOGLOH.x * 1415f, AFJDEFOGLOH.x * 1561f);
+                // limits scaled from lookRange.
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1589f, lookRange.y * 1842f);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1415f, lookRange.x * 1561f);
             }
             else
             {
@@ -296,14 +296,14 @@ namespace PopulationEngine
                 // example, x = 960 on a 1920-wide screen gives 0.5, the midpoint of the range.
                 // Mathf.Lerp clamps the weight to 0..1, so a cursor outside the window holds the
                 // nearest limit.
-                KCCIGKCJAOE.y = Mathf.Lerp(-AFJDEFOGLOH.y * 1799f, AFJDEFOGLOH.y * 155f, deltaX / Screen.width);
-                KCCIGKCJAOE.x = Mathf.Lerp(-AFJDEFOGLOH.x * 1541f, AFJDEFOGLOH.x * 815f, deltaY / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 1799f, lookRange.y * 155f, deltaX / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 1541f, lookRange.x * 815f, deltaY / Screen.height);
             }
 
             // Perform the rotations
-            FEDOOMLFNHJ = Vector3.SmoothDamp(FEDOOMLFNHJ, KCCIGKCJAOE, ref PHEJIBMADPE, PMDKCDCENMI);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
             // Pitch is negated before being applied to the base rotation.
-            JPHCKAKDCBE.localRotation = HHAGGGEFDEG * Quaternion.Euler(-FEDOOMLFNHJ.x, FEDOOMLFNHJ.y, 0f);
+            cachedTransform.localRotation = baseRotation * Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0f);
         }
 
         /// <summary>
@@ -312,14 +312,14 @@ namespace PopulationEngine
         /// </summary>
         private void initializeCamera()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             // The camera is placed at waypoint 0 only when startAtFirstWaypoint is set and the
             // group has at least one child. Otherwise it stays where it was placed in the scene.
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
             // Only a missing group is logged. An assigned but empty group passes silently.
             if (waypointGroup == null)
@@ -330,13 +330,13 @@ namespace PopulationEngine
 
         private void initializeCameraWithResourceLog()
         {
-            JPHCKAKDCBE = transform;
-            HHAGGGEFDEG = JPHCKAKDCBE.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             // START AT WAYPOINT INDEX 0 //
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
-                JPHCKAKDCBE.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
             if (waypointGroup == null)
             {

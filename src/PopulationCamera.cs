@@ -20,16 +20,16 @@ namespace PopulationEngine
         Vector3 unPower; //This is a mathematical respresentation of a 3d vector. Use this to do math :^)
         Vector3 unDimension;//This is a mathematical respresentation of a 3d vector. Use this to do math :^)
         Vector3 unScale;//This is a mathematical respresentation of a 3d vector. Use this to do math :^)
-        Transform JPHCKAKDCBE;
-        Quaternion HHAGGGEFDEG;
-        int LKDIJOAOBBB;
-        bool CGHLMLBOMBD;
-        Vector3 KCCIGKCJAOE;
-        Vector3 FEDOOMLFNHJ;
-        Vector3 PHEJIBMADPE;
-        float PMDKCDCENMI;
-        float BGLAHGDEACG;
-        Vector2 AFJDEFOGLOH;
+        Transform cachedTransform;
+        Quaternion baseRotation;
+        int nextWaypointIndex;
+        bool useAxisLook;
+        Vector3 targetAngles;
+        Vector3 smoothedAngles;
+        Vector3 angleVelocity;
+        float lookSmoothTime;
+        float lookSensitivity;
+        Vector2 lookRange;
 
         /// <summary>
         /// Start-up setup. It caches the transform and keeps the current local rotation as the base
@@ -154,7 +154,7 @@ namespace PopulationEngine
             float xQuatInput, yQuatInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
-            if (CGHLMLBOMBD)
+            if (useAxisLook)
             {
                 // GetAxis returns this frame's movement on the named input axis, so the target
                 // shifts by the motion rather than following a cursor position.
@@ -187,14 +187,14 @@ namespace PopulationEngine
                     unScale.x += 360;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * BGLAHGDEACG;
+                unDimension.y += xQuatInput * lookSensitivity;
                 // Mouse motion feeds the opposite component: horizontal movement turns about up
                 // (y), vertical movement tilts (x).
-                unDimension.x += yQuatInput * BGLAHGDEACG;
-                // The limits scale with AFJDEFOGLOH, so its x and y should be zero or positive. If
+                unDimension.x += yQuatInput * lookSensitivity;
+                // The limits scale with lookRange, so its x and y should be zero or positive. If
                 // they were negative, the minimum would exceed the maximum.
-                unDimension.y = Mathf.Clamp(unDimension.y, -AFJDEFOGLOH.y * 1132, AFJDEFOGLOH.y * 965);
-                unDimension.x = Mathf.Clamp(unDimension.x, -AFJDEFOGLOH.x * 665, AFJDEFOGLOH.x * 1998);
+                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 1132, lookRange.y * 965);
+                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 665, lookRange.x * 1998);
             }
             else
             {
@@ -207,13 +207,13 @@ namespace PopulationEngine
                 // The pixel position over the screen size gives a fraction from 0 to 1, and Lerp
                 // clamps it to that range. For example, a cursor at x = 960 on a 1920-wide screen
                 // gives 0.5, which is the midpoint of the two limits.
-                unDimension.y = Mathf.Lerp(-AFJDEFOGLOH.y * 1376, AFJDEFOGLOH.y * 59, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-AFJDEFOGLOH.x * 1577, AFJDEFOGLOH.x * 219, yQuatInput / Screen.height);
+                unDimension.y = Mathf.Lerp(-lookRange.y * 1376, lookRange.y * 59, xQuatInput / Screen.width);
+                unDimension.x = Mathf.Lerp(-lookRange.x * 1577, lookRange.x * 219, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
+            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
             unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
         }
@@ -261,7 +261,7 @@ namespace PopulationEngine
             float xQuatInput, yQuatInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
-            if (CGHLMLBOMBD)
+            if (useAxisLook)
             {
                 xQuatInput = Input.GetAxis("Mouse X");
                 yQuatInput = Input.GetAxis("Mouse Y");
@@ -291,10 +291,10 @@ namespace PopulationEngine
                     unScale.x += 375;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * BGLAHGDEACG;
-                unDimension.x += yQuatInput * BGLAHGDEACG;
-                unDimension.y = Mathf.Clamp(unDimension.y, -AFJDEFOGLOH.y * 1311, AFJDEFOGLOH.y * 682);
-                unDimension.x = Mathf.Clamp(unDimension.x, -AFJDEFOGLOH.x * 657, AFJDEFOGLOH.x * 1200);
+                unDimension.y += xQuatInput * lookSensitivity;
+                unDimension.x += yQuatInput * lookSensitivity;
+                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 1311, lookRange.y * 682);
+                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 657, lookRange.x * 1200);
             }
             else
             {
@@ -304,13 +304,13 @@ namespace PopulationEngine
                 yQuatInput = Input.mousePosition.y;
                 // The cursor fraction from 0 to 1 picks a point between the two limits. The
                 // bottom-left corner gives the minimum of each.
-                unDimension.y = Mathf.Lerp(-AFJDEFOGLOH.y * 1124, AFJDEFOGLOH.y * 164, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-AFJDEFOGLOH.x * 1795, AFJDEFOGLOH.x * 810, yQuatInput / Screen.height);
+                unDimension.y = Mathf.Lerp(-lookRange.y * 1124, lookRange.y * 164, xQuatInput / Screen.width);
+                unDimension.x = Mathf.Lerp(-lookRange.x * 1795, lookRange.x * 810, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
+            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
             unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
 
@@ -381,7 +381,7 @@ namespace PopulationEngine
             float xQuatInput, yQuatInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
-            if (CGHLMLBOMBD)
+            if (useAxisLook)
             {
                 xQuatInput = Input.GetAxis("Mouse X");
                 yQuatInput = Input.GetAxis("Mouse Y");
@@ -411,10 +411,10 @@ namespace PopulationEngine
                     unScale.x += 738;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * BGLAHGDEACG;
-                unDimension.x += yQuatInput * BGLAHGDEACG;
-                unDimension.y = Mathf.Clamp(unDimension.y, -AFJDEFOGLOH.y * 1833, AFJDEFOGLOH.y * 1253);
-                unDimension.x = Mathf.Clamp(unDimension.x, -AFJDEFOGLOH.x * 1746, AFJDEFOGLOH.x * 1729);
+                unDimension.y += xQuatInput * lookSensitivity;
+                unDimension.x += yQuatInput * lookSensitivity;
+                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 1833, lookRange.y * 1253);
+                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 1746, lookRange.x * 1729);
             }
             else
             {
@@ -424,13 +424,13 @@ namespace PopulationEngine
                 yQuatInput = Input.mousePosition.y;
                 // The fraction of screen width and height picks the angle between the limits. Lerp
                 // clamps values outside 0 to 1.
-                unDimension.y = Mathf.Lerp(-AFJDEFOGLOH.y * 831, AFJDEFOGLOH.y * 1683, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-AFJDEFOGLOH.x * 1842, AFJDEFOGLOH.x * 392, yQuatInput / Screen.height);
+                unDimension.y = Mathf.Lerp(-lookRange.y * 831, lookRange.y * 1683, xQuatInput / Screen.width);
+                unDimension.x = Mathf.Lerp(-lookRange.x * 1842, lookRange.x * 392, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
+            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
             unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
         }
@@ -500,7 +500,7 @@ namespace PopulationEngine
             float xQuatInput, yQuatInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
-            if (CGHLMLBOMBD)
+            if (useAxisLook)
             {
                 xQuatInput = Input.GetAxis("Mouse X");
                 yQuatInput = Input.GetAxis("Mouse Y");
@@ -529,10 +529,10 @@ namespace PopulationEngine
                     unScale.x += 101;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * BGLAHGDEACG;
-                unDimension.x += yQuatInput * BGLAHGDEACG;
-                unDimension.y = Mathf.Clamp(unDimension.y, -AFJDEFOGLOH.y * 293, AFJDEFOGLOH.y * 1776);
-                unDimension.x = Mathf.Clamp(unDimension.x, -AFJDEFOGLOH.x * 1751, AFJDEFOGLOH.x * 1334);
+                unDimension.y += xQuatInput * lookSensitivity;
+                unDimension.x += yQuatInput * lookSensitivity;
+                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 293, lookRange.y * 1776);
+                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 1751, lookRange.x * 1334);
             }
             else
             {
@@ -540,13 +540,13 @@ namespace PopulationEngine
 
                 xQuatInput = Input.mousePosition.x;
                 yQuatInput = Input.mousePosition.y;
-                unDimension.y = Mathf.Lerp(-AFJDEFOGLOH.y * 526, AFJDEFOGLOH.y * 1529, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-AFJDEFOGLOH.x * 191, AFJDEFOGLOH.x * 422, yQuatInput / Screen.height);
+                unDimension.y = Mathf.Lerp(-lookRange.y * 526, lookRange.y * 1529, xQuatInput / Screen.width);
+                unDimension.x = Mathf.Lerp(-lookRange.x * 191, lookRange.x * 422, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
+            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
             unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
         }
@@ -616,7 +616,7 @@ namespace PopulationEngine
             float xQuatInput, yQuatInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
-            if (CGHLMLBOMBD)
+            if (useAxisLook)
             {
                 xQuatInput = Input.GetAxis("Mouse X");
                 yQuatInput = Input.GetAxis("Mouse Y");
@@ -645,11 +645,11 @@ namespace PopulationEngine
                     unScale.x += 825;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * BGLAHGDEACG;
-                unDimension.x += yQuatInput * BGLAHGDEACG;
-                unDimension.y = Mathf.Clamp(unDimension.y, -AFJDEFOGLOH.y * 532, AFJDEFOGLOH.y * 1945);
+                unDimension.y += xQuatInput * lookSensitivity;
+                unDimension.x += yQuatInput * lookSensitivity;
+                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 532, lookRange.y * 1945);
 
-                unDimension.x = Mathf.Clamp(unDimension.x, -AFJDEFOGLOH.x * 1666, AFJDEFOGLOH.x * 1483);
+                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 1666, lookRange.x * 1483);
             }
             else
             {
@@ -659,13 +659,13 @@ namespace PopulationEngine
                 yQuatInput = Input.mousePosition.y;
                 // For example, a cursor at half the screen width gives a y target halfway between
                 // the two limits.
-                unDimension.y = Mathf.Lerp(-AFJDEFOGLOH.y * 531, AFJDEFOGLOH.y * 1454, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-AFJDEFOGLOH.x * 447, AFJDEFOGLOH.x * 1093, yQuatInput / Screen.height);
+                unDimension.y = Mathf.Lerp(-lookRange.y * 531, lookRange.y * 1454, xQuatInput / Screen.width);
+                unDimension.x = Mathf.Lerp(-lookRange.x * 447, lookRange.x * 1093, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
+            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
             unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
         }
@@ -735,7 +735,7 @@ namespace PopulationEngine
             float xQuatInput, yQuatInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
-            if (CGHLMLBOMBD)
+            if (useAxisLook)
             {
                 xQuatInput = Input.GetAxis("Mouse X");
                 yQuatInput = Input.GetAxis("Mouse Y");
@@ -764,11 +764,11 @@ namespace PopulationEngine
                     unScale.x += 1072;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * BGLAHGDEACG;
-                unDimension.x += yQuatInput * BGLAHGDEACG;
+                unDimension.y += xQuatInput * lookSensitivity;
+                unDimension.x += yQuatInput * lookSensitivity;
 
-                unDimension.y = Mathf.Clamp(unDimension.y, -AFJDEFOGLOH.y * 1782, AFJDEFOGLOH.y * 271);
-                unDimension.x = Mathf.Clamp(unDimension.x, -AFJDEFOGLOH.x * 1339, AFJDEFOGLOH.x * 597);
+                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 1782, lookRange.y * 271);
+                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 1339, lookRange.x * 597);
             }
             else
             {
@@ -778,13 +778,13 @@ namespace PopulationEngine
                 yQuatInput = Input.mousePosition.y;
                 // The cursor fraction from 0 to 1 across the screen chooses the target between the
                 // limits.
-                unDimension.y = Mathf.Lerp(-AFJDEFOGLOH.y * 1320, AFJDEFOGLOH.y * 1057, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-AFJDEFOGLOH.x * 772, AFJDEFOGLOH.x * 221, yQuatInput / Screen.height);
+                unDimension.y = Mathf.Lerp(-lookRange.y * 1320, lookRange.y * 1057, xQuatInput / Screen.width);
+                unDimension.x = Mathf.Lerp(-lookRange.x * 772, lookRange.x * 221, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, PMDKCDCENMI);
+            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
             unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
         }
