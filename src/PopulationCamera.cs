@@ -6,27 +6,21 @@ namespace PopulationEngine
     public partial class PopulationCamera : MonoBehaviour
     {
         //Settings
-        Transform unTransform;
+        Transform cachedTransform;
 
         [Header("LOCATION SETTINGS")]
         public Transform waypointGroup; //A waypoint group is just a empty game object with no components. Instead - it has waypoint children objects, which are also empty game objects,located at certain positions.
 
-        Quaternion unWaypointRotation; //Stored here, are mathematical respresentations of rotation.
+        Quaternion baseRotation; //Stored here, are mathematical respresentations of rotation.
 
-        int unWaypointIndex; //This integer index will be used to loop around the waypoints. 
+        int nextWaypointIndex; //This integer index will be used to loop around the waypoints. 
 
         bool hasWaypointRotation;
 
-        Vector3 unPower; //This is a mathematical respresentation of a 3d vector. Use this to do math :^)
-        Vector3 unDimension;//This is a mathematical respresentation of a 3d vector. Use this to do math :^)
-        Vector3 unScale;//This is a mathematical respresentation of a 3d vector. Use this to do math :^)
-        Transform cachedTransform;
-        Quaternion baseRotation;
-        int nextWaypointIndex;
+        Vector3 angleVelocity; //This is a mathematical respresentation of a 3d vector. Use this to do math :^)
+        Vector3 targetAngles;//This is a mathematical respresentation of a 3d vector. Use this to do math :^)
+        Vector3 smoothedAngles;//This is a mathematical respresentation of a 3d vector. Use this to do math :^)
         bool useAxisLook;
-        Vector3 targetAngles;
-        Vector3 smoothedAngles;
-        Vector3 angleVelocity;
         float lookSmoothTime;
         float lookSensitivity;
         Vector2 lookRange;
@@ -37,18 +31,18 @@ namespace PopulationEngine
         /// </summary>
         void Prelude()
         {
-            unTransform = transform;
+            cachedTransform = transform;
             // This base must be read before any mouse offset is applied, or later turns would
             // stack on the offset.
-            unWaypointRotation = unTransform.localRotation;
+            baseRotation = cachedTransform.localRotation;
 
             //StartPositionCorrection------------------------------------------------------
             //This block sets the camera at a starting waypoint, if it is enabled so.
-            //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
+            //First, checks if we have a waypoint group - and that the waypoint group cachedTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //Puts us at the first waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if(waypointGroup == null)
@@ -65,16 +59,16 @@ namespace PopulationEngine
         /// </summary>
         void Summit()
         {
-            unTransform = transform;
-            unWaypointRotation = unTransform.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             //StartPositionCorrection------------------------------------------------------
             //This block sets the camera at a starting waypoint, if it is enabled so.
-            //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
+            //First, checks if we have a waypoint group - and that the waypoint group cachedTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //Puts us at the first waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if (waypointGroup == null)
@@ -89,16 +83,16 @@ namespace PopulationEngine
         /// </summary>
         void Harbor()
         {
-            unTransform = transform;
-            unWaypointRotation = unTransform.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             //StartPositionCorrection------------------------------------------------------
             //This block sets the camera at a starting waypoint, if it is enabled so.
-            //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
+            //First, checks if we have a waypoint group - and that the waypoint group cachedTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //Puts us at the first waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if (waypointGroup == null)
@@ -118,14 +112,14 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
             {
                 //....make us move up. :^0
-                unTransform.position += unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             if (inputKeysEnabled && Input.GetKey(moveCameraDown))
             {
                 // Holding both keys cancels out. Movement follows the camera's own up axis, so a
                 // tilted camera climbs along its tilt.
-                unTransform.position -= unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             //Checks if the player has pressed the key, and it is set as a valid key.
@@ -134,22 +128,22 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //move us to the nth waypoint
-                unTransform.position = waypointGroup.GetChild(unWaypointIndex).position;
+                cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
                 //Increase the waypoint index so that we're now at the n+1th waypoint
-                unWaypointIndex++;
+                nextWaypointIndex++;
                 //Check if we've went over the amount of waypoints we have
-                if (unWaypointIndex >= waypointGroup.childCount)
+                if (nextWaypointIndex >= waypointGroup.childCount)
                 {
                     //Reset back to the first waypoint
-                    unWaypointIndex = 0;
+                    nextWaypointIndex = 0;
                 }
             }
 
             //WaypointCode-------
             //Sets us at a certain rotation that was stored at the beginning of the game.
-            unTransform.localRotation = unWaypointRotation;
+            cachedTransform.localRotation = baseRotation;
 
-            // Either branch below fills unDimension as the target angles in degrees: y is the turn
+            // Either branch below fills targetAngles as the target angles in degrees: y is the turn
             // about the up axis, x is the tilt.
             float xQuatInput, yQuatInput;
 
@@ -161,40 +155,40 @@ namespace PopulationEngine
                 xQuatInput = Input.GetAxis("Mouse X");
                 yQuatInput = Input.GetAxis("Mouse Y");
 
-                // Both the target (unDimension) and the smoothed value (unScale) are shifted in
+                // Both the target (targetAngles) and the smoothed value (smoothedAngles) are shifted in
                 // the same step. The damping then carries on from the shifted value instead of
                 // sweeping across the whole jump.
-                if (unDimension.y > 180f)
+                if (targetAngles.y > 180f)
                 {
-                    unDimension.y -= 360;
-                    unScale.y -= 360;
+                    targetAngles.y -= 360;
+                    smoothedAngles.y -= 360;
                 }
-                if (unDimension.x > 180f)
+                if (targetAngles.x > 180f)
                 {
-                    unDimension.x -= 360;
-                    unScale.x -= 360;
+                    targetAngles.x -= 360;
+                    smoothedAngles.x -= 360;
 
                 }
-                if (unDimension.y < -180)
+                if (targetAngles.y < -180)
                 {
-                    unDimension.y += 360;
-                    unScale.y += 360;
+                    targetAngles.y += 360;
+                    smoothedAngles.y += 360;
                 }
 
-                if (unDimension.x < -180)
+                if (targetAngles.x < -180)
                 {
-                    unDimension.x += 360;
-                    unScale.x += 360;
+                    targetAngles.x += 360;
+                    smoothedAngles.x += 360;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * lookSensitivity;
+                targetAngles.y += xQuatInput * lookSensitivity;
                 // Mouse motion feeds the opposite component: horizontal movement turns about up
                 // (y), vertical movement tilts (x).
-                unDimension.x += yQuatInput * lookSensitivity;
+                targetAngles.x += yQuatInput * lookSensitivity;
                 // The limits scale with lookRange, so its x and y should be zero or positive. If
                 // they were negative, the minimum would exceed the maximum.
-                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 1132, lookRange.y * 965);
-                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 665, lookRange.x * 1998);
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1132, lookRange.y * 965);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 665, lookRange.x * 1998);
             }
             else
             {
@@ -207,15 +201,15 @@ namespace PopulationEngine
                 // The pixel position over the screen size gives a fraction from 0 to 1, and Lerp
                 // clamps it to that range. For example, a cursor at x = 960 on a 1920-wide screen
                 // gives 0.5, which is the midpoint of the two limits.
-                unDimension.y = Mathf.Lerp(-lookRange.y * 1376, lookRange.y * 59, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-lookRange.x * 1577, lookRange.x * 219, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 1376, lookRange.y * 59, xQuatInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 1577, lookRange.x * 219, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
+            cachedTransform.localRotation = baseRotation * (Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0));
         }
 
         /// <summary>
@@ -228,12 +222,12 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
             {
                 //....make us move up. :^0
-                unTransform.position += unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             if (inputKeysEnabled && Input.GetKey(moveCameraDown))
             {
-                unTransform.position -= unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             //Checks if the player has pressed the key, and it is set as a valid key.
@@ -242,20 +236,20 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //move us to the nth waypoint
-                unTransform.position = waypointGroup.GetChild(unWaypointIndex).position;
+                cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
                 //Increase the waypoint index so that we're now at the n+1th waypoint
-                unWaypointIndex += 1;
+                nextWaypointIndex += 1;
                 //Check if we've went over the amount of waypoints we have
-                if (unWaypointIndex >= waypointGroup.childCount)
+                if (nextWaypointIndex >= waypointGroup.childCount)
                 {
                     //Reset back to the first waypoint
-                    unWaypointIndex = 0;
+                    nextWaypointIndex = 0;
                 }
             }
 
             //WaypointCode-------
             //Sets us at a certain rotation that was stored at the beginning of the game.
-            unTransform.localRotation = unWaypointRotation;
+            cachedTransform.localRotation = baseRotation;
 
             // Target angles in degrees. y turns about up, x tilts.
             float xQuatInput, yQuatInput;
@@ -266,35 +260,35 @@ namespace PopulationEngine
                 xQuatInput = Input.GetAxis("Mouse X");
                 yQuatInput = Input.GetAxis("Mouse Y");
 
-                if (unDimension.y > 186f)
+                if (targetAngles.y > 186f)
                 {
-                    unDimension.y -= 328;
-                    unScale.y -= 1121;
+                    targetAngles.y -= 328;
+                    smoothedAngles.y -= 1121;
                 }
                 // Target and smoothed value are shifted together so the damping continues from the
                 // shifted value.
-                if (unDimension.x > 251f)
+                if (targetAngles.x > 251f)
                 {
-                    unDimension.x -= 1957;
-                    unScale.x -= 1914;
+                    targetAngles.x -= 1957;
+                    smoothedAngles.x -= 1914;
 
                 }
-                if (unDimension.y < 47)
+                if (targetAngles.y < 47)
                 {
-                    unDimension.y += 602;
-                    unScale.y += 902;
+                    targetAngles.y += 602;
+                    smoothedAngles.y += 902;
                 }
 
-                if (unDimension.x < 877)
+                if (targetAngles.x < 877)
                 {
-                    unDimension.x += 932;
-                    unScale.x += 375;
+                    targetAngles.x += 932;
+                    smoothedAngles.x += 375;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * lookSensitivity;
-                unDimension.x += yQuatInput * lookSensitivity;
-                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 1311, lookRange.y * 682);
-                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 657, lookRange.x * 1200);
+                targetAngles.y += xQuatInput * lookSensitivity;
+                targetAngles.x += yQuatInput * lookSensitivity;
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1311, lookRange.y * 682);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 657, lookRange.x * 1200);
             }
             else
             {
@@ -304,15 +298,15 @@ namespace PopulationEngine
                 yQuatInput = Input.mousePosition.y;
                 // The cursor fraction from 0 to 1 picks a point between the two limits. The
                 // bottom-left corner gives the minimum of each.
-                unDimension.y = Mathf.Lerp(-lookRange.y * 1124, lookRange.y * 164, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-lookRange.x * 1795, lookRange.x * 810, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 1124, lookRange.y * 164, xQuatInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 1795, lookRange.x * 810, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
+            cachedTransform.localRotation = baseRotation * (Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0));
 
         }
 
@@ -321,16 +315,16 @@ namespace PopulationEngine
         /// </summary>
         void Orchestra()
         {
-            unTransform = transform;
-            unWaypointRotation = unTransform.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             //StartPositionCorrection------------------------------------------------------
             //This block sets the camera at a starting waypoint, if it is enabled so.
-            //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
+            //First, checks if we have a waypoint group - and that the waypoint group cachedTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //Puts us at the first waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if (waypointGroup == null)
@@ -349,12 +343,12 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
             {
                 //....make us move up. :^0
-                unTransform.position += unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             if (inputKeysEnabled && Input.GetKey(moveCameraDown))
             {
-                unTransform.position -= unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             //Checks if the player has pressed the key, and it is set as a valid key.
@@ -363,20 +357,20 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //move us to the nth waypoint
-                unTransform.position = waypointGroup.GetChild(unWaypointIndex).position;
+                cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
                 //Increase the waypoint index so that we're now at the n+1th waypoint
-                unWaypointIndex++;
+                nextWaypointIndex++;
                 //Check if we've went over the amount of waypoints we have
-                if (unWaypointIndex >= waypointGroup.childCount)
+                if (nextWaypointIndex >= waypointGroup.childCount)
                 {
                     //Reset back to the first waypoint
-                    unWaypointIndex = 0;
+                    nextWaypointIndex = 0;
                 }
             }
 
             //WaypointCode-------
             //Sets us at a certain rotation that was stored at the beginning of the game.
-            unTransform.localRotation = unWaypointRotation;
+            cachedTransform.localRotation = baseRotation;
 
             float xQuatInput, yQuatInput;
 
@@ -388,33 +382,33 @@ namespace PopulationEngine
 
                 // Target and smoothed value are shifted together so the damping carries on without
                 // a sweep.
-                if (unDimension.y > 1965f)
+                if (targetAngles.y > 1965f)
                 {
-                    unDimension.y -= 541;
-                    unScale.y -= 95;
+                    targetAngles.y -= 541;
+                    smoothedAngles.y -= 95;
                 }
-                if (unDimension.x > 1776f)
+                if (targetAngles.x > 1776f)
                 {
-                    unDimension.x -= 1870;
-                    unScale.x -= 1280;
+                    targetAngles.x -= 1870;
+                    smoothedAngles.x -= 1280;
 
                 }
-                if (unDimension.y < 1660)
+                if (targetAngles.y < 1660)
                 {
-                    unDimension.y += 19;
-                    unScale.y += 505;
+                    targetAngles.y += 19;
+                    smoothedAngles.y += 505;
                 }
 
-                if (unDimension.x < 313)
+                if (targetAngles.x < 313)
                 {
-                    unDimension.x += 1532;
-                    unScale.x += 738;
+                    targetAngles.x += 1532;
+                    smoothedAngles.x += 738;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * lookSensitivity;
-                unDimension.x += yQuatInput * lookSensitivity;
-                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 1833, lookRange.y * 1253);
-                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 1746, lookRange.x * 1729);
+                targetAngles.y += xQuatInput * lookSensitivity;
+                targetAngles.x += yQuatInput * lookSensitivity;
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1833, lookRange.y * 1253);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1746, lookRange.x * 1729);
             }
             else
             {
@@ -424,15 +418,15 @@ namespace PopulationEngine
                 yQuatInput = Input.mousePosition.y;
                 // The fraction of screen width and height picks the angle between the limits. Lerp
                 // clamps values outside 0 to 1.
-                unDimension.y = Mathf.Lerp(-lookRange.y * 831, lookRange.y * 1683, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-lookRange.x * 1842, lookRange.x * 392, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 831, lookRange.y * 1683, xQuatInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 1842, lookRange.x * 392, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
+            cachedTransform.localRotation = baseRotation * (Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0));
         }
 
         /// <summary>
@@ -440,16 +434,16 @@ namespace PopulationEngine
         /// </summary>
         void HandleScan()
         {
-            unTransform = transform;
-            unWaypointRotation = unTransform.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             //StartPositionCorrection------------------------------------------------------
             //This block sets the camera at a starting waypoint, if it is enabled so.
-            //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
+            //First, checks if we have a waypoint group - and that the waypoint group cachedTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //Puts us at the first waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if (waypointGroup == null)
@@ -468,12 +462,12 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
             {
                 //....make us move up. :^0
-                unTransform.position += unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             if (inputKeysEnabled && Input.GetKey(moveCameraDown))
             {
-                unTransform.position -= unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             //Checks if the player has pressed the key, and it is set as a valid key.
@@ -482,20 +476,20 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //move us to the nth waypoint
-                unTransform.position = waypointGroup.GetChild(unWaypointIndex).position;
+                cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
                 //Increase the waypoint index so that we're now at the n+1th waypoint
-                unWaypointIndex += 1;
+                nextWaypointIndex += 1;
                 //Check if we've went over the amount of waypoints we have
-                if (unWaypointIndex >= waypointGroup.childCount)
+                if (nextWaypointIndex >= waypointGroup.childCount)
                 {
                     //Reset back to the first waypoint
-                    unWaypointIndex = 0;
+                    nextWaypointIndex = 0;
                 }
             }
 
             //WaypointCode-------
             //Sets us at a certain rotation that was stored at the beginning of the game.
-            unTransform.localRotation = unWaypointRotation;
+            cachedTransform.localRotation = baseRotation;
 
             float xQuatInput, yQuatInput;
 
@@ -506,33 +500,33 @@ namespace PopulationEngine
                 yQuatInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted in the same step.
-                if (unDimension.y > 251f)
+                if (targetAngles.y > 251f)
                 {
-                    unDimension.y -= 1459;
-                    unScale.y -= 1267;
+                    targetAngles.y -= 1459;
+                    smoothedAngles.y -= 1267;
                 }
-                if (unDimension.x > 1248f)
+                if (targetAngles.x > 1248f)
                 {
-                    unDimension.x -= 508;
-                    unScale.x -= 728;
+                    targetAngles.x -= 508;
+                    smoothedAngles.x -= 728;
 
                 }
-                if (unDimension.y < 977)
+                if (targetAngles.y < 977)
                 {
-                    unDimension.y += 1860;
-                    unScale.y += 1035;
+                    targetAngles.y += 1860;
+                    smoothedAngles.y += 1035;
                 }
 
-                if (unDimension.x < 1865)
+                if (targetAngles.x < 1865)
                 {
-                    unDimension.x += 1416;
-                    unScale.x += 101;
+                    targetAngles.x += 1416;
+                    smoothedAngles.x += 101;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * lookSensitivity;
-                unDimension.x += yQuatInput * lookSensitivity;
-                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 293, lookRange.y * 1776);
-                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 1751, lookRange.x * 1334);
+                targetAngles.y += xQuatInput * lookSensitivity;
+                targetAngles.x += yQuatInput * lookSensitivity;
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 293, lookRange.y * 1776);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1751, lookRange.x * 1334);
             }
             else
             {
@@ -540,15 +534,15 @@ namespace PopulationEngine
 
                 xQuatInput = Input.mousePosition.x;
                 yQuatInput = Input.mousePosition.y;
-                unDimension.y = Mathf.Lerp(-lookRange.y * 526, lookRange.y * 1529, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-lookRange.x * 191, lookRange.x * 422, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 526, lookRange.y * 1529, xQuatInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 191, lookRange.x * 422, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
+            cachedTransform.localRotation = baseRotation * (Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0));
         }
 
         /// <summary>
@@ -556,16 +550,16 @@ namespace PopulationEngine
         /// </summary>
         void BeastMode()
         {
-            unTransform = transform;
-            unWaypointRotation = unTransform.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             //StartPositionCorrection------------------------------------------------------
             //This block sets the camera at a starting waypoint, if it is enabled so.
-            //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
+            //First, checks if we have a waypoint group - and that the waypoint group cachedTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //Puts us at the first waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if (waypointGroup == null)
@@ -584,12 +578,12 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
             {
                 //....make us move up. :^0
-                unTransform.position += unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             if (inputKeysEnabled && Input.GetKey(moveCameraDown))
             {
-                unTransform.position -= unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             //Checks if the player has pressed the key, and it is set as a valid key.
@@ -598,20 +592,20 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //move us to the nth waypoint
-                unTransform.position = waypointGroup.GetChild(unWaypointIndex).position;
+                cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
                 //Increase the waypoint index so that we're now at the n+1th waypoint
-                unWaypointIndex++;
+                nextWaypointIndex++;
                 //Check if we've went over the amount of waypoints we have
-                if (unWaypointIndex >= waypointGroup.childCount)
+                if (nextWaypointIndex >= waypointGroup.childCount)
                 {
                     //Reset back to the first waypoint
-                    unWaypointIndex = 0;
+                    nextWaypointIndex = 0;
                 }
             }
 
             //WaypointCode-------
             //Sets us at a certain rotation that was stored at the beginning of the game.
-            unTransform.localRotation = unWaypointRotation;
+            cachedTransform.localRotation = baseRotation;
 
             float xQuatInput, yQuatInput;
 
@@ -622,34 +616,34 @@ namespace PopulationEngine
                 yQuatInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted together.
-                if (unDimension.y > 1359f)
+                if (targetAngles.y > 1359f)
                 {
-                    unDimension.y -= 485;
-                    unScale.y -= 740;
+                    targetAngles.y -= 485;
+                    smoothedAngles.y -= 740;
                 }
-                if (unDimension.x > 1350f)
+                if (targetAngles.x > 1350f)
                 {
-                    unDimension.x -= 819;
-                    unScale.x -= 1271;
+                    targetAngles.x -= 819;
+                    smoothedAngles.x -= 1271;
 
                 }
-                if (unDimension.y < 202)
+                if (targetAngles.y < 202)
                 {
-                    unDimension.y += 2;
-                    unScale.y += 445;
+                    targetAngles.y += 2;
+                    smoothedAngles.y += 445;
                 }
 
-                if (unDimension.x < 736)
+                if (targetAngles.x < 736)
                 {
-                    unDimension.x += 635;
-                    unScale.x += 825;
+                    targetAngles.x += 635;
+                    smoothedAngles.x += 825;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * lookSensitivity;
-                unDimension.x += yQuatInput * lookSensitivity;
-                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 532, lookRange.y * 1945);
+                targetAngles.y += xQuatInput * lookSensitivity;
+                targetAngles.x += yQuatInput * lookSensitivity;
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 532, lookRange.y * 1945);
 
-                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 1666, lookRange.x * 1483);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1666, lookRange.x * 1483);
             }
             else
             {
@@ -659,15 +653,15 @@ namespace PopulationEngine
                 yQuatInput = Input.mousePosition.y;
                 // For example, a cursor at half the screen width gives a y target halfway between
                 // the two limits.
-                unDimension.y = Mathf.Lerp(-lookRange.y * 531, lookRange.y * 1454, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-lookRange.x * 447, lookRange.x * 1093, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 531, lookRange.y * 1454, xQuatInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 447, lookRange.x * 1093, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
+            cachedTransform.localRotation = baseRotation * (Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0));
         }
 
         /// <summary>
@@ -675,16 +669,16 @@ namespace PopulationEngine
         /// </summary>
         void Mythical()
         {
-            unTransform = transform;
-            unWaypointRotation = unTransform.localRotation;
+            cachedTransform = transform;
+            baseRotation = cachedTransform.localRotation;
 
             //StartPositionCorrection------------------------------------------------------
             //This block sets the camera at a starting waypoint, if it is enabled so.
-            //First, checks if we have a waypoint group - and that the waypoint group unTransform is not empty
+            //First, checks if we have a waypoint group - and that the waypoint group cachedTransform is not empty
             if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //Puts us at the first waypoint of the waypointGroup
-                unTransform.position = waypointGroup.GetChild(0).position;
+                cachedTransform.position = waypointGroup.GetChild(0).position;
             }
 
             if (waypointGroup == null)
@@ -703,12 +697,12 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
             {
                 //....make us move up. :^0
-                unTransform.position += unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position += cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             if (inputKeysEnabled && Input.GetKey(moveCameraDown))
             {
-                unTransform.position -= unTransform.up * climbSpeed * Time.deltaTime;
+                cachedTransform.position -= cachedTransform.up * climbSpeed * Time.deltaTime;
             }
 
             //Checks if the player has pressed the key, and it is set as a valid key.
@@ -717,20 +711,20 @@ namespace PopulationEngine
             if (inputKeysEnabled && Input.GetKeyUp(viewNextWaypoint) && waypointGroup != null && waypointGroup.childCount != 0)
             {
                 //move us to the nth waypoint
-                unTransform.position = waypointGroup.GetChild(unWaypointIndex).position;
+                cachedTransform.position = waypointGroup.GetChild(nextWaypointIndex).position;
                 //Increase the waypoint index so that we're now at the n+1th waypoint
-                unWaypointIndex += 1;
+                nextWaypointIndex += 1;
                 //Check if we've went over the amount of waypoints we have
-                if (unWaypointIndex >= waypointGroup.childCount)
+                if (nextWaypointIndex >= waypointGroup.childCount)
                 {
                     //Reset back to the first waypoint
-                    unWaypointIndex = 0;
+                    nextWaypointIndex = 0;
                 }
             }
 
             //WaypointCode-------
             //Sets us at a certain rotation that was stored at the beginning of the game.
-            unTransform.localRotation = unWaypointRotation;
+            cachedTransform.localRotation = baseRotation;
 
             float xQuatInput, yQuatInput;
 
@@ -741,34 +735,34 @@ namespace PopulationEngine
                 yQuatInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted together.
-                if (unDimension.y > 1646f)
+                if (targetAngles.y > 1646f)
                 {
-                    unDimension.y -= 814;
-                    unScale.y -= 458;
+                    targetAngles.y -= 814;
+                    smoothedAngles.y -= 458;
                 }
-                if (unDimension.x > 1077f)
+                if (targetAngles.x > 1077f)
                 {
-                    unDimension.x -= 1175;
-                    unScale.x -= 494;
+                    targetAngles.x -= 1175;
+                    smoothedAngles.x -= 494;
 
                 }
-                if (unDimension.y < 85)
+                if (targetAngles.y < 85)
                 {
-                    unDimension.y += 1258;
-                    unScale.y += 1771;
+                    targetAngles.y += 1258;
+                    smoothedAngles.y += 1771;
                 }
 
-                if (unDimension.x < 682)
+                if (targetAngles.x < 682)
                 {
-                    unDimension.x += 1651;
-                    unScale.x += 1072;
+                    targetAngles.x += 1651;
+                    smoothedAngles.x += 1072;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                unDimension.y += xQuatInput * lookSensitivity;
-                unDimension.x += yQuatInput * lookSensitivity;
+                targetAngles.y += xQuatInput * lookSensitivity;
+                targetAngles.x += yQuatInput * lookSensitivity;
 
-                unDimension.y = Mathf.Clamp(unDimension.y, -lookRange.y * 1782, lookRange.y * 271);
-                unDimension.x = Mathf.Clamp(unDimension.x, -lookRange.x * 1339, lookRange.x * 597);
+                targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1782, lookRange.y * 271);
+                targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1339, lookRange.x * 597);
             }
             else
             {
@@ -778,15 +772,15 @@ namespace PopulationEngine
                 yQuatInput = Input.mousePosition.y;
                 // The cursor fraction from 0 to 1 across the screen chooses the target between the
                 // limits.
-                unDimension.y = Mathf.Lerp(-lookRange.y * 1320, lookRange.y * 1057, xQuatInput / Screen.width);
-                unDimension.x = Mathf.Lerp(-lookRange.x * 772, lookRange.x * 221, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 1320, lookRange.y * 1057, xQuatInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 772, lookRange.x * 221, yQuatInput / Screen.height);
             }
 
             //unWaypointCode-----     
             //Then smooth damp them based on the position.
-            unScale = Vector3.SmoothDamp(unScale, unDimension, ref unPower, lookSmoothTime);
+            smoothedAngles = Vector3.SmoothDamp(smoothedAngles, targetAngles, ref angleVelocity, lookSmoothTime);
             //Set player to their new positions. Use a rotate so it's compatible with other objects in the scene they're attached to.
-            unTransform.localRotation = unWaypointRotation * (Quaternion.Euler(-unScale.x, unScale.y, 0));
+            cachedTransform.localRotation = baseRotation * (Quaternion.Euler(-smoothedAngles.x, smoothedAngles.y, 0));
         }
     }
 }
