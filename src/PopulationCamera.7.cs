@@ -162,7 +162,7 @@ namespace PopulationEngine
         /// Caches the transform and base rotation, then may place the camera at child index 0 of
         /// the waypoint group.
         /// </summary>
-        private void initializeCameraAtSecond()
+        private void initializeCameraWithWaypointLog()
         {
             cachedTransform = transform;
             baseRotation = cachedTransform.localRotation;
@@ -197,7 +197,7 @@ namespace PopulationEngine
             }
         }
 
-        private void initializeCameraAtSecondAgain()
+        private void initializeCameraWithWaypointLogAgain()
         {
             cachedTransform = transform;
             baseRotation = cachedTransform.localRotation;

@@ -29,7 +29,7 @@ namespace PopulationEngine
         /// Start-up setup. It caches the transform and keeps the current local rotation as the base
         /// that every mouse turn is applied on top of.
         /// </summary>
-        void Prelude()
+        void InitializeCameraJ()
         {
             cachedTransform = transform;
             // This base must be read before any mouse offset is applied, or later turns would
@@ -54,10 +54,10 @@ namespace PopulationEngine
         }
 
         /// <summary>
-        /// Start-up setup, same as Prelude. It caches the transform, stores the base rotation and
+        /// Start-up setup, same as InitializeCameraJ. It caches the transform, stores the base rotation and
         /// can place the camera at the first waypoint.
         /// </summary>
-        void Summit()
+        void InitializeCameraK()
         {
             cachedTransform = transform;
             baseRotation = cachedTransform.localRotation;
@@ -81,7 +81,7 @@ namespace PopulationEngine
         /// Start-up setup that places the camera at child index 0, the first waypoint, when
         /// enabled.
         /// </summary>
-        void Harbor()
+        void InitializeCameraL()
         {
             cachedTransform = transform;
             baseRotation = cachedTransform.localRotation;
@@ -106,7 +106,7 @@ namespace PopulationEngine
         /// is always rebuilt from the rotation stored at start, so it never builds up across
         /// frames.
         /// </summary>
-        void Voyage()
+        void UpdateCameraLookG()
         {
             //If camera move up or down keys are pressed.....
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
@@ -145,15 +145,15 @@ namespace PopulationEngine
 
             // Either branch below fills targetAngles as the target angles in degrees: y is the turn
             // about the up axis, x is the tilt.
-            float xQuatInput, yQuatInput;
+            float xLookInput, yLookInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (useAxisLook)
             {
                 // GetAxis returns this frame's movement on the named input axis, so the target
                 // shifts by the motion rather than following a cursor position.
-                xQuatInput = Input.GetAxis("Mouse X");
-                yQuatInput = Input.GetAxis("Mouse Y");
+                xLookInput = Input.GetAxis("Mouse X");
+                yLookInput = Input.GetAxis("Mouse Y");
 
                 // Both the target (targetAngles) and the smoothed value (smoothedAngles) are shifted in
                 // the same step. The damping then carries on from the shifted value instead of
@@ -181,10 +181,10 @@ namespace PopulationEngine
                     smoothedAngles.x += 360;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                targetAngles.y += xQuatInput * lookSensitivity;
+                targetAngles.y += xLookInput * lookSensitivity;
                 // Mouse motion feeds the opposite component: horizontal movement turns about up
                 // (y), vertical movement tilts (x).
-                targetAngles.x += yQuatInput * lookSensitivity;
+                targetAngles.x += yLookInput * lookSensitivity;
                 // The limits scale with lookRange, so its x and y should be zero or positive. If
                 // they were negative, the minimum would exceed the maximum.
                 targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1132, lookRange.y * 965);
@@ -196,13 +196,13 @@ namespace PopulationEngine
 
                 // Cursor mode. The angle comes straight from where the cursor sits on screen, not
                 // from how far it moved.
-                xQuatInput = Input.mousePosition.x;
-                yQuatInput = Input.mousePosition.y;
+                xLookInput = Input.mousePosition.x;
+                yLookInput = Input.mousePosition.y;
                 // The pixel position over the screen size gives a fraction from 0 to 1, and Lerp
                 // clamps it to that range. For example, a cursor at x = 960 on a 1920-wide screen
                 // gives 0.5, which is the midpoint of the two limits.
-                targetAngles.y = Mathf.Lerp(-lookRange.y * 1376, lookRange.y * 59, xQuatInput / Screen.width);
-                targetAngles.x = Mathf.Lerp(-lookRange.x * 1577, lookRange.x * 219, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 1376, lookRange.y * 59, xLookInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 1577, lookRange.x * 219, yLookInput / Screen.height);
             }
 
             //unWaypointCode-----     
@@ -213,10 +213,10 @@ namespace PopulationEngine
         }
 
         /// <summary>
-        /// Per-frame camera step with the same order as Voyage. Here too the waypoint index is
+        /// Per-frame camera step with the same order as UpdateCameraLookG. Here too the waypoint index is
         /// advanced after a jump and wraps to 0.
         /// </summary>
-        void HandleDagger()
+        void UpdateCameraLookH()
         {
             //If camera move up or down keys are pressed.....
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
@@ -252,13 +252,13 @@ namespace PopulationEngine
             cachedTransform.localRotation = baseRotation;
 
             // Target angles in degrees. y turns about up, x tilts.
-            float xQuatInput, yQuatInput;
+            float xLookInput, yLookInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (useAxisLook)
             {
-                xQuatInput = Input.GetAxis("Mouse X");
-                yQuatInput = Input.GetAxis("Mouse Y");
+                xLookInput = Input.GetAxis("Mouse X");
+                yLookInput = Input.GetAxis("Mouse Y");
 
                 if (targetAngles.y > 186f)
                 {
@@ -285,8 +285,8 @@ namespace PopulationEngine
                     smoothedAngles.x += 375;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                targetAngles.y += xQuatInput * lookSensitivity;
-                targetAngles.x += yQuatInput * lookSensitivity;
+                targetAngles.y += xLookInput * lookSensitivity;
+                targetAngles.x += yLookInput * lookSensitivity;
                 targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1311, lookRange.y * 682);
                 targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 657, lookRange.x * 1200);
             }
@@ -294,12 +294,12 @@ namespace PopulationEngine
             {
 
 
-                xQuatInput = Input.mousePosition.x;
-                yQuatInput = Input.mousePosition.y;
+                xLookInput = Input.mousePosition.x;
+                yLookInput = Input.mousePosition.y;
                 // The cursor fraction from 0 to 1 picks a point between the two limits. The
                 // bottom-left corner gives the minimum of each.
-                targetAngles.y = Mathf.Lerp(-lookRange.y * 1124, lookRange.y * 164, xQuatInput / Screen.width);
-                targetAngles.x = Mathf.Lerp(-lookRange.x * 1795, lookRange.x * 810, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 1124, lookRange.y * 164, xLookInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 1795, lookRange.x * 810, yLookInput / Screen.height);
             }
 
             //unWaypointCode-----     
@@ -313,7 +313,7 @@ namespace PopulationEngine
         /// <summary>
         /// Start-up setup. It stores the base rotation and can start at child index 0.
         /// </summary>
-        void Orchestra()
+        void InitializeCameraM()
         {
             cachedTransform = transform;
             baseRotation = cachedTransform.localRotation;
@@ -337,7 +337,7 @@ namespace PopulationEngine
         /// Per-frame step. It climbs, then jumps to a waypoint and advances the index, wrapping to
         /// 0 after the last child, then turns with the mouse.
         /// </summary>
-        void Astral()
+        void UpdateCameraLookI()
         {
             //If camera move up or down keys are pressed.....
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
@@ -372,13 +372,13 @@ namespace PopulationEngine
             //Sets us at a certain rotation that was stored at the beginning of the game.
             cachedTransform.localRotation = baseRotation;
 
-            float xQuatInput, yQuatInput;
+            float xLookInput, yLookInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (useAxisLook)
             {
-                xQuatInput = Input.GetAxis("Mouse X");
-                yQuatInput = Input.GetAxis("Mouse Y");
+                xLookInput = Input.GetAxis("Mouse X");
+                yLookInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted together so the damping carries on without
                 // a sweep.
@@ -405,8 +405,8 @@ namespace PopulationEngine
                     smoothedAngles.x += 738;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                targetAngles.y += xQuatInput * lookSensitivity;
-                targetAngles.x += yQuatInput * lookSensitivity;
+                targetAngles.y += xLookInput * lookSensitivity;
+                targetAngles.x += yLookInput * lookSensitivity;
                 targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1833, lookRange.y * 1253);
                 targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1746, lookRange.x * 1729);
             }
@@ -414,12 +414,12 @@ namespace PopulationEngine
             {
 
 
-                xQuatInput = Input.mousePosition.x;
-                yQuatInput = Input.mousePosition.y;
+                xLookInput = Input.mousePosition.x;
+                yLookInput = Input.mousePosition.y;
                 // The fraction of screen width and height picks the angle between the limits. Lerp
                 // clamps values outside 0 to 1.
-                targetAngles.y = Mathf.Lerp(-lookRange.y * 831, lookRange.y * 1683, xQuatInput / Screen.width);
-                targetAngles.x = Mathf.Lerp(-lookRange.x * 1842, lookRange.x * 392, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 831, lookRange.y * 1683, xLookInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 1842, lookRange.x * 392, yLookInput / Screen.height);
             }
 
             //unWaypointCode-----     
@@ -432,7 +432,7 @@ namespace PopulationEngine
         /// <summary>
         /// Start-up setup that places the camera at the first child, index 0, when enabled.
         /// </summary>
-        void HandleScan()
+        void InitializeCameraN()
         {
             cachedTransform = transform;
             baseRotation = cachedTransform.localRotation;
@@ -456,7 +456,7 @@ namespace PopulationEngine
         /// Per-frame step. The waypoint index advances after a jump and wraps to 0 once it
         /// reaches the child count.
         /// </summary>
-        void Visitation()
+        void UpdateCameraLookJ()
         {
             //If camera move up or down keys are pressed.....
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
@@ -491,13 +491,13 @@ namespace PopulationEngine
             //Sets us at a certain rotation that was stored at the beginning of the game.
             cachedTransform.localRotation = baseRotation;
 
-            float xQuatInput, yQuatInput;
+            float xLookInput, yLookInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (useAxisLook)
             {
-                xQuatInput = Input.GetAxis("Mouse X");
-                yQuatInput = Input.GetAxis("Mouse Y");
+                xLookInput = Input.GetAxis("Mouse X");
+                yLookInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted in the same step.
                 if (targetAngles.y > 251f)
@@ -523,8 +523,8 @@ namespace PopulationEngine
                     smoothedAngles.x += 101;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                targetAngles.y += xQuatInput * lookSensitivity;
-                targetAngles.x += yQuatInput * lookSensitivity;
+                targetAngles.y += xLookInput * lookSensitivity;
+                targetAngles.x += yLookInput * lookSensitivity;
                 targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 293, lookRange.y * 1776);
                 targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1751, lookRange.x * 1334);
             }
@@ -532,10 +532,10 @@ namespace PopulationEngine
             {
 
 
-                xQuatInput = Input.mousePosition.x;
-                yQuatInput = Input.mousePosition.y;
-                targetAngles.y = Mathf.Lerp(-lookRange.y * 526, lookRange.y * 1529, xQuatInput / Screen.width);
-                targetAngles.x = Mathf.Lerp(-lookRange.x * 191, lookRange.x * 422, yQuatInput / Screen.height);
+                xLookInput = Input.mousePosition.x;
+                yLookInput = Input.mousePosition.y;
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 526, lookRange.y * 1529, xLookInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 191, lookRange.x * 422, yLookInput / Screen.height);
             }
 
             //unWaypointCode-----     
@@ -548,7 +548,7 @@ namespace PopulationEngine
         /// <summary>
         /// Start-up setup. It stores the base rotation and can start at child index 0.
         /// </summary>
-        void BeastMode()
+        void InitializeCameraO()
         {
             cachedTransform = transform;
             baseRotation = cachedTransform.localRotation;
@@ -572,7 +572,7 @@ namespace PopulationEngine
         /// Per-frame step. The index advances after each jump and wraps to 0 once it passes
         /// the last child. For example, with 3 children and index 2 it becomes 0.
         /// </summary>
-        void Elevation()
+        void UpdateCameraLookK()
         {
             //If camera move up or down keys are pressed.....
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
@@ -607,13 +607,13 @@ namespace PopulationEngine
             //Sets us at a certain rotation that was stored at the beginning of the game.
             cachedTransform.localRotation = baseRotation;
 
-            float xQuatInput, yQuatInput;
+            float xLookInput, yLookInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (useAxisLook)
             {
-                xQuatInput = Input.GetAxis("Mouse X");
-                yQuatInput = Input.GetAxis("Mouse Y");
+                xLookInput = Input.GetAxis("Mouse X");
+                yLookInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted together.
                 if (targetAngles.y > 1359f)
@@ -639,8 +639,8 @@ namespace PopulationEngine
                     smoothedAngles.x += 825;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                targetAngles.y += xQuatInput * lookSensitivity;
-                targetAngles.x += yQuatInput * lookSensitivity;
+                targetAngles.y += xLookInput * lookSensitivity;
+                targetAngles.x += yLookInput * lookSensitivity;
                 targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 532, lookRange.y * 1945);
 
                 targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1666, lookRange.x * 1483);
@@ -649,12 +649,12 @@ namespace PopulationEngine
             {
 
 
-                xQuatInput = Input.mousePosition.x;
-                yQuatInput = Input.mousePosition.y;
+                xLookInput = Input.mousePosition.x;
+                yLookInput = Input.mousePosition.y;
                 // For example, a cursor at half the screen width gives a y target halfway between
                 // the two limits.
-                targetAngles.y = Mathf.Lerp(-lookRange.y * 531, lookRange.y * 1454, xQuatInput / Screen.width);
-                targetAngles.x = Mathf.Lerp(-lookRange.x * 447, lookRange.x * 1093, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 531, lookRange.y * 1454, xLookInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 447, lookRange.x * 1093, yLookInput / Screen.height);
             }
 
             //unWaypointCode-----     
@@ -667,7 +667,7 @@ namespace PopulationEngine
         /// <summary>
         /// Start-up setup. It stores the base rotation and can start at child index 0.
         /// </summary>
-        void Mythical()
+        void InitializeCameraP()
         {
             cachedTransform = transform;
             baseRotation = cachedTransform.localRotation;
@@ -691,7 +691,7 @@ namespace PopulationEngine
         /// Per-frame step. The index advances after a jump and resets to 0 only once it
         /// reaches the child count.
         /// </summary>
-        void Era()
+        void UpdateCameraLookL()
         {
             //If camera move up or down keys are pressed.....
             if (inputKeysEnabled && Input.GetKey(moveCameraUp))
@@ -726,13 +726,13 @@ namespace PopulationEngine
             //Sets us at a certain rotation that was stored at the beginning of the game.
             cachedTransform.localRotation = baseRotation;
 
-            float xQuatInput, yQuatInput;
+            float xLookInput, yLookInput;
 
             //Checks if it needs to clamp the cursor for the mouse to loop
             if (useAxisLook)
             {
-                xQuatInput = Input.GetAxis("Mouse X");
-                yQuatInput = Input.GetAxis("Mouse Y");
+                xLookInput = Input.GetAxis("Mouse X");
+                yLookInput = Input.GetAxis("Mouse Y");
 
                 // Target and smoothed value are shifted together.
                 if (targetAngles.y > 1646f)
@@ -758,8 +758,8 @@ namespace PopulationEngine
                     smoothedAngles.x += 1072;
                 }
                 //Adds different ranges, sort of like tweaking the settings of the mouse and its sensitivity. Trial and error and common sense.
-                targetAngles.y += xQuatInput * lookSensitivity;
-                targetAngles.x += yQuatInput * lookSensitivity;
+                targetAngles.y += xLookInput * lookSensitivity;
+                targetAngles.x += yLookInput * lookSensitivity;
 
                 targetAngles.y = Mathf.Clamp(targetAngles.y, -lookRange.y * 1782, lookRange.y * 271);
                 targetAngles.x = Mathf.Clamp(targetAngles.x, -lookRange.x * 1339, lookRange.x * 597);
@@ -768,12 +768,12 @@ namespace PopulationEngine
             {
 
 
-                xQuatInput = Input.mousePosition.x;
-                yQuatInput = Input.mousePosition.y;
+                xLookInput = Input.mousePosition.x;
+                yLookInput = Input.mousePosition.y;
                 // The cursor fraction from 0 to 1 across the screen chooses the target between the
                 // limits.
-                targetAngles.y = Mathf.Lerp(-lookRange.y * 1320, lookRange.y * 1057, xQuatInput / Screen.width);
-                targetAngles.x = Mathf.Lerp(-lookRange.x * 772, lookRange.x * 221, yQuatInput / Screen.height);
+                targetAngles.y = Mathf.Lerp(-lookRange.y * 1320, lookRange.y * 1057, xLookInput / Screen.width);
+                targetAngles.x = Mathf.Lerp(-lookRange.x * 772, lookRange.x * 221, yLookInput / Screen.height);
             }
 
             //unWaypointCode-----     
