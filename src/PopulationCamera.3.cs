@@ -7,9 +7,9 @@ namespace PopulationEngine {
 		private Quaternion cameraOrigRot;
 		private Vector2 rotRange = new Vector2 (1, 1);
 		private Vector3 mouseAnchor;
-		private float mouseMovementLogarithm = 5f;
+		private float mouseSensitivity = 5f;
 		private float dampingTime = 0.2f;
-		private Vector3 velocity = Vector3.zero;
+		private Vector3 smoothedAnchor = Vector3.zero;
 		private Vector3 smoothVelocity = Vector3.zero;
 		private bool mouseFollowEnabled = true;
 
@@ -63,25 +63,25 @@ namespace PopulationEngine {
 				// offset and does not swing back across the whole range.
 				if (mouseAnchor.x > rotRange.y * 1000) {
 					mouseAnchor.x -= 2f * rotRange.y * 1000;
-					velocity.x -= 2f * rotRange.y * 1000;
+					smoothedAnchor.x -= 2f * rotRange.y * 1000;
 				}
 				if (mouseAnchor.y > rotRange.x * 1000) {
 					mouseAnchor.y -= 2f * rotRange.x * 1000;
-					velocity.y -= 2f * rotRange.x * 1000;
+					smoothedAnchor.y -= 2f * rotRange.x * 1000;
 				}
 				if (mouseAnchor.x < -rotRange.y * 1000) {
 					mouseAnchor.x += 2f * rotRange.y * 1000;
-					velocity.x += 2f * rotRange.y * 1000;
+					smoothedAnchor.x += 2f * rotRange.y * 1000;
 				}
 				if (mouseAnchor.y < -rotRange.x * 1000) {
 					mouseAnchor.y += 2f * rotRange.x * 1000;
-					velocity.y += 2f * rotRange.x * 1000;
+					smoothedAnchor.y += 2f * rotRange.x * 1000;
 				}
 
 				// Vertical mouse motion drives anchor.x (pitch) and horizontal motion drives
 				// anchor.y (yaw), so the axes are crossed on purpose.
-				mouseAnchor.x += yDelta * mouseMovementLogarithm;
-				mouseAnchor.y += xDelta * mouseMovementLogarithm;
+				mouseAnchor.x += yDelta * mouseSensitivity;
+				mouseAnchor.y += xDelta * mouseSensitivity;
 
 				// The wrap runs before the new delta is added, so the clamp keeps a single frame's
 				// overshoot inside +/-1000 until the next frame wraps it.
@@ -98,11 +98,11 @@ namespace PopulationEngine {
 
 			}
 			//smooth dampening for mouse movement with a slight lag
-			velocity = Vector3.SmoothDamp (velocity, mouseAnchor, ref smoothVelocity, dampingTime);
+			smoothedAnchor = Vector3.SmoothDamp (smoothedAnchor, mouseAnchor, ref smoothVelocity, dampingTime);
 
-			//rotate the transform to the specified velocity (mouse movement)
+			//rotate the transform by the smoothed anchor (mouse movement)
 
-			cameraTransform.localRotation = cameraOrigRot * Quaternion.Euler (-velocity.x, velocity.y, 0);
+			cameraTransform.localRotation = cameraOrigRot * Quaternion.Euler (-smoothedAnchor.x, smoothedAnchor.y, 0);
 
 		}
 	}
