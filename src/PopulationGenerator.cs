@@ -357,7 +357,7 @@ namespace PopulationEngine
 				{
 						// Unlike spawnObject, this path never touches totalSpawned or the wave
 						// slots.
-						GameObject newObject = Instantiate(this.chosenObject, generatedPosition, transform.rotation) as GameObject;	//Spawn at calculated Generation position
+						GameObject newObject = Instantiate(this.chosenObject, generatedPosition, transform.rotation);	//Spawn at calculated Generation position
 						if(this.useSpawnerParent)
 						{
 								newObject.transform.parent = transform;	//Parent the spawned npc to the Generator
@@ -458,17 +458,15 @@ namespace PopulationEngine
 				{
 						if (waypointID >= waypointGroup.childCount)	//If focused waypoint is actually greater than the amount available in the group
 						{
-								return new Vector3(0, 0, 0);	//Return zero value
+								return Vector3.zero;	//Return zero value
 						}
 						else if (waypointID < 0)	//Focused Waypoint ID become less than zero, invalid Waypoints
 						{
-								return new Vector3(0, 0, 0);	//Return zero value
+								return Vector3.zero;	//Return zero value
 						}
 						else	//Correct Waypoint ID
 						{
-								Vector3 position = waypointGroup.GetChild(waypointID).position;	//Find the position of the active waypoint
-				
-								return position;	//Return 
+								return waypointGroup.GetChild(waypointID).position;	//Find the position of the active waypoint
 						}
 				}
 
@@ -832,7 +830,7 @@ namespace PopulationEngine
 												//Final Iteration Check - Determine whether we are allowed to spawn the previous iterations
 												if (runSpawn)
 												{
-														GameObject newObject = Instantiate(this.chosenObject, generatedPosition, transform.rotation) as GameObject;	//Spawn at calculated Generation position
+														GameObject newObject = Instantiate(this.chosenObject, generatedPosition, transform.rotation);	//Spawn at calculated Generation position
 												
 														if (this.useSpawnerParent)
 														{
