@@ -120,13 +120,13 @@ namespace PopulationEngine
             goRight.GetComponent<Waypoint>().waypointSize = waypointSize;
 			GameObject goDown = new GameObject("Waypoint");
 			goDown.transform.parent = base.transform;
-			goDown.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, base.transform.position.z + -2.00f);
+			goDown.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, base.transform.position.z - 2.00f);
             goDown.AddComponent<Waypoint>();
 			goDown.GetComponent<Waypoint>().color = color;
             goDown.GetComponent<Waypoint>().waypointSize = waypointSize;
 			GameObject goLeft = new GameObject("Waypoint");
 			goLeft.transform.parent = base.transform;
-			goLeft.transform.position = new Vector3(base.transform.position.x + -2.00f, base.transform.position.y, base.transform.position.z);
+			goLeft.transform.position = new Vector3(base.transform.position.x - 2.00f, base.transform.position.y, base.transform.position.z);
             goLeft.AddComponent<Waypoint>();
 			goLeft.GetComponent<Waypoint>().color = color;
             goLeft.GetComponent<Waypoint>().waypointSize = waypointSize;
