@@ -4,7 +4,7 @@ namespace PopulationEngine {
 //sort of armature with a camera component.
     public partial class PopulationCamera : MonoBehaviour {
 
-        [HeaderAttribute("INPUT SETTINGS")]
+        [Header("INPUT SETTINGS")]
         public bool inputKeysEnabled = true;
         public KeyCode viewNextWaypoint = KeyCode.R;
         public KeyCode moveCameraUp = KeyCode.E;
@@ -12,12 +12,12 @@ namespace PopulationEngine {
 
         public bool startAtFirstWaypoint = true;
 
-        [RangeAttribute(1.0f, 50.0f)]
-        [HeaderAttribute("CAMERA MOVEMENT")]
+        [Range(1.0f, 50.0f)]
+        [Header("CAMERA MOVEMENT")]
         public float climbSpeed = 2.0f; //if you want to change the camera speed, do it here!
 
         //in order to make the camera's spin smooth, these variables are used!
-        Vector2 rotationRange = new Vector3(720f, 720f);
+        Vector2 rotationRange = new Vector2(720f, 720f);
         float sensitivity = 5f;
         float smoothTime = .2f;
 
