@@ -714,7 +714,7 @@ namespace PopulationEngine
 				{
 						//Wave Management Calculation
 						bool spawnNPCWithWaveSetting 		= false;	//Determine whether we can actually generate
-						int	 maxSpawnWaveNPCDetectionIterator = 0;
+						int	 freeWaveSlot = 0;
 		
 						//Calculate wave size and iterate 
 						if (this.manageWaves)
@@ -731,7 +731,7 @@ namespace PopulationEngine
 												if (this.waveSpawnedObjects[i] == null)
 												{
 														spawnNPCWithWaveSetting = true;
-														maxSpawnWaveNPCDetectionIterator = i;
+														freeWaveSlot = i;
 														if (this.waveSlotSpawned[i] == true)	//If the NPC has actually been destroyed
 														{
 																this.spawnsDestroyed++;
@@ -758,8 +758,8 @@ namespace PopulationEngine
 								// The roll is 0 to 99, and a spawn is blocked when the roll is
 								// chance or above. With chance 30, rolls 0 to 29 pass, which is 30
 								// of 100.
-								int	chanceCalculate = UnityEngine.Random.Range(0, 100);
-								if (chanceCalculate >= this.chance)
+								int	chanceRoll = UnityEngine.Random.Range(0, 100);
+								if (chanceRoll >= this.chance)
 								{
 										spawnNPCWithWaveSetting = false;
 								}
@@ -843,8 +843,8 @@ namespace PopulationEngine
 																// The slot is claimed only after a successful
 																// Instantiate, so a failed placement leaves it free
 																// for the next tick.
-																this.waveSpawnedObjects[maxSpawnWaveNPCDetectionIterator] = newObject;
-																this.waveSlotSpawned[maxSpawnWaveNPCDetectionIterator] = true;
+																this.waveSpawnedObjects[freeWaveSlot] = newObject;
+																this.waveSlotSpawned[freeWaveSlot] = true;
 														}
 				
 														//Determine NPC Path Type and Control (to their individual scripts AFTER generation)
@@ -1011,78 +1011,78 @@ namespace PopulationEngine
 			/// </summary>
 			private bool CheckProximity(Vector3 generatorPosition)	//Check if a space is free of other NPCs
 				{
-					bool flag = true;
+					bool spaceIsFree = true;
 
 					RaycastHit raycastHit;
 
-					Vector3 vector = new Vector3(generatorPosition.x, generatorPosition.y + spawnRadius, generatorPosition.z);
+					Vector3 rayOrigin = new Vector3(generatorPosition.x, generatorPosition.y + spawnRadius, generatorPosition.z);
 
 					// Each ray is spawnRadius * 2 long, so it reaches spawnRadius below the
 					// candidate height.
-					if (Physics.Raycast(vector, -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(rayOrigin, -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{		
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
-							flag = false;
+							spaceIsFree = false;
 						}
 					}
-					if (Physics.Raycast(new Vector3(vector.x, vector.y, vector.z + this.proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(rayOrigin.x, rayOrigin.y, rayOrigin.z + this.proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{					
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
-							flag = false;
+							spaceIsFree = false;
 						}
 					}
-					if (Physics.Raycast(new Vector3(vector.x + proximityDistance, vector.y, vector.z + proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(rayOrigin.x + proximityDistance, rayOrigin.y, rayOrigin.z + proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{		
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
-							flag = false;
+							spaceIsFree = false;
 						}
 					}
-					if (Physics.Raycast(new Vector3(vector.x - proximityDistance, vector.y, vector.z + proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(rayOrigin.x - proximityDistance, rayOrigin.y, rayOrigin.z + proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{			
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
-							flag = false;
+							spaceIsFree = false;
 						}
 					}
-					if (Physics.Raycast(new Vector3(vector.x, vector.y, vector.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(rayOrigin.x, rayOrigin.y, rayOrigin.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{			
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
-							flag = false;
+							spaceIsFree = false;
 						}
 					}
-					if (Physics.Raycast(new Vector3(vector.x + proximityDistance, vector.y, vector.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(rayOrigin.x + proximityDistance, rayOrigin.y, rayOrigin.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{		
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
-							flag = false;
+							spaceIsFree = false;
 						}
 					}
-					if (Physics.Raycast(new Vector3(vector.x - proximityDistance, vector.y, vector.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(rayOrigin.x - proximityDistance, rayOrigin.y, rayOrigin.z - proximityDistance), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{		
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
-							flag = false;
+							spaceIsFree = false;
 						}
 					}
-					if (Physics.Raycast(new Vector3(vector.x + proximityDistance, vector.y, vector.z), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(rayOrigin.x + proximityDistance, rayOrigin.y, rayOrigin.z), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
-							flag = false;
+							spaceIsFree = false;
 						}
 					}
-					if (Physics.Raycast(new Vector3(vector.x - proximityDistance, vector.y, vector.z), -Vector3.up, out raycastHit, spawnRadius * 2f))
+					if (Physics.Raycast(new Vector3(rayOrigin.x - proximityDistance, rayOrigin.y, rayOrigin.z), -Vector3.up, out raycastHit, spawnRadius * 2f))
 					{
 						if (raycastHit.transform.gameObject.GetComponent<NPCEvents>() != null)
 						{
-							flag = false;
+							spaceIsFree = false;
 						}
 					}
-					return flag;
+					return spaceIsFree;
 				}
 
 				/// <summary>
