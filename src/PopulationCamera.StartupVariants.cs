@@ -13,7 +13,7 @@ namespace PopulationEngine {
 			// grab the transform component
 			cachedTransform = transform;
 
-			//Initialize the light rotation
+			//Initialize the base rotation
 			baseRotation = cachedTransform.localRotation;
 			
 			//Start the camera at the first waypoint defined in the editor
@@ -218,7 +218,7 @@ namespace PopulationEngine {
 			// grab the transform component
 			cachedTransform = transform;
 			
-			//Initialize the light rotation
+			//Initialize the base rotation
 			baseRotation = cachedTransform.localRotation;
 
 			//Start the camera at the first waypoint defined in the editor
@@ -320,7 +320,7 @@ namespace PopulationEngine {
 			// grab the transform component
 			cachedTransform = transform;
 			
-			//Initialize the light rotation
+			//Initialize the base rotation
 			baseRotation = cachedTransform.localRotation;
 			
 			//Start the camera at the first waypoint defined in the editor
@@ -339,7 +339,7 @@ namespace PopulationEngine {
 			// grab the transform component
 			cachedTransform = transform;
 			
-			//Initialize the light rotation
+			//Initialize the base rotation
 			baseRotation = cachedTransform.localRotation;
 			
 			//Start the camera at the first waypoint defined in the editor
@@ -439,7 +439,7 @@ namespace PopulationEngine {
 			// grab the transform component
 			cachedTransform = transform;
 			
-			//Initialize the light rotation
+			//Initialize the base rotation
 			baseRotation = cachedTransform.localRotation;
 			
 			//Start the camera at the first waypoint defined in the editor
@@ -538,7 +538,7 @@ namespace PopulationEngine {
 			// grab the transform component
 			cachedTransform = transform;
 			
-			//Initialize the light rotation
+			//Initialize the base rotation
 			baseRotation = cachedTransform.localRotation;
 			
 			//Start the camera at the first waypoint defined in the editor
